@@ -97,7 +97,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 					{
 						if(mainmenujay.singletouchdetection != 1)
 						{
-						blueanimationcounter = blueanimationcounter +1;
+						blueanimationcounter++;
 						spriteMan.sprites[11].thumbanimation(1);
 						spriteMan.sprites[12].thumbanimation(1);
 						// A blue tap clears the double flags of the other colors, so doubling
@@ -153,7 +153,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							combocount = combocount + 1;
 							spriteMan.sprites[11].thumbanimation(0);
 							spriteMan.sprites[12].thumbanimation(0);
-							bluecombocount = bluecombocount+1;	
+							bluecombocount++;	
 										
 										 //add spinning star achievement		
 										 if(blueachivement > 0)
@@ -205,7 +205,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 					{
 						// In two-thumb mode, tag 0 taps update thumb1 state and sprite 11. The
 						// combo count, score and meter stay shared by both thumbs.
-						thumb1blueanimationcounter = thumb1blueanimationcounter +1;
+						thumb1blueanimationcounter++;
 						spriteMan.sprites[11].thumbanimation(1);
 						if(!bonustouch)
 							{
@@ -248,7 +248,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 						{
 							isCombo = 1;
 							spriteMan.sprites[11].thumbanimation(0);
-							bluecombocount = bluecombocount+1;
+							bluecombocount++;
 							combocount = combocount + 1;	
 										
 										 //add spinning star achievement		
@@ -285,7 +285,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 						}
 						else if(s1.tag == 1)
 						{	
-						thumb2blueanimationcounter = thumb2blueanimationcounter + 1;
+						thumb2blueanimationcounter++;
 						spriteMan.sprites[12].thumbanimation(1);
 						if(!bonustouch)
 						{
@@ -328,7 +328,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							isCombo = 1;
 							spriteMan.sprites[12].thumbanimation(0);
 							combocount = combocount + 1;
-							bluecombocount = bluecombocount + 1;
+							bluecombocount++;
 										
 										 //add spinning star achievement		
 										 if(blueachivement > 0)
@@ -383,7 +383,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 						{
 						spriteMan.sprites[11].thumbanimation(2);
 						spriteMan.sprites[12].thumbanimation(2);
-						greenanimationcounter = greenanimationcounter +1;
+						greenanimationcounter++;
 							if(!bonustouch)
 							{
 							doublecolor1value = false;
@@ -427,7 +427,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 						{
 							isCombo = 1;
 							combocount = combocount + 1;
-							greencombocount = greencombocount+1;
+							greencombocount++;
 										
 										 //add spinning star achievement		
 										 if(greenachivement > 0)
@@ -475,7 +475,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 					if(s1.tag == 0)
 					{		
 						spriteMan.sprites[11].thumbanimation(2);
-						thumb1greenanimationcounter = thumb1greenanimationcounter +1;
+						thumb1greenanimationcounter++;
 						if(!bonustouch)
 							{
 							thumb1doublecolor1value = false;
@@ -522,7 +522,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							
 								alphavalue1 = 0;
 								combocount = combocount + 1;
-								greencombocount = greencombocount + 1;
+								greencombocount++;
 										
 										 //add spinning star achievement		
 										 if(greenachivement > 0)
@@ -555,7 +555,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 						}
 						else if(s1.tag == 1)
 						{	
-						thumb2greenanimationcounter = thumb2greenanimationcounter +1;
+						thumb2greenanimationcounter++;
 						spriteMan.sprites[12].thumbanimation(2);
 						if(!bonustouch)
 						{
@@ -598,7 +598,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
 							
 								alphavalue1 = 0;
-							greencombocount = greencombocount + 1;
+							greencombocount++;
 							if(greenachivement > 0)
 										 {
 										 greenachivement--;
@@ -647,7 +647,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							print("here1");
 						spriteMan.sprites[11].thumbanimation(3);
 						spriteMan.sprites[12].thumbanimation(3);
-						pinkanimationcounter = pinkanimationcounter +1;
+						pinkanimationcounter++;
 						if(!bonustouch)
 							{
 							doublecolor1value = false;
@@ -689,7 +689,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 						{
 							isCombo = 1;
 							combocount = combocount + 1;
-							redcombocount = redcombocount+1;
+							redcombocount++;
 										
 										 //add spinning star achievement		
 										 if(redachivement > 0)
@@ -732,7 +732,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 					if(s1.tag == 0)
 					{	
 						spriteMan.sprites[11].thumbanimation(3);
-						thumb1pinkanimationcounter = thumb1pinkanimationcounter +1;
+						thumb1pinkanimationcounter++;
 						if(!bonustouch)
 							{
 							thumb1doublecolor1value = false;
@@ -778,7 +778,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							
 								alphavalue1 = 0;
 								combocount = combocount + 1;
-								redcombocount = redcombocount + 1;
+								redcombocount++;
 										
 										 //add spinning star achievement		
 										 if(redachivement > 0)
@@ -811,7 +811,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 						else if(s1.tag == 1)
 						{	
 						spriteMan.sprites[12].thumbanimation(3);
-						thumb2pinkanimationcounter = thumb2pinkanimationcounter +1;
+						thumb2pinkanimationcounter++;
 						if(!bonustouch)
 						{
 							thumb2doublecolor1value = false;
@@ -851,7 +851,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							isCombo = 1;
 							combocount = combocount + 1;
 							spriteMan.sprites[12].thumbanimation(0);
-							redcombocount = redcombocount + 1;
+							redcombocount++;
 										
 										 //add spinning star achievement		
 										 if(redachivement > 0)
@@ -903,7 +903,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 						{
 						spriteMan.sprites[11].thumbanimation(4);
 						spriteMan.sprites[12].thumbanimation(4);
-						yellowanimationcounter = yellowanimationcounter +1;
+						yellowanimationcounter++;
 						if(!bonustouch)
 							{
 							doublecolor1value = false;
@@ -947,7 +947,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							spriteMan.sprites[12].thumbanimation(0);
 							backgroundyellowanimation = true;
 							combocount = combocount + 1;
-							yellowcombocount = yellowcombocount+1;
+							yellowcombocount++;
 										
 										 //add spinning star achievement		
 										 if(yellowachivement > 0)
@@ -989,7 +989,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 					if(s1.tag == 0)
 					{
 						spriteMan.sprites[11].thumbanimation(4);
-						thumb1yellowanimationcounter = thumb1yellowanimationcounter +1;
+						thumb1yellowanimationcounter++;
 						if(!bonustouch)
 							{
 							thumb1doublecolor1value = false;
@@ -1034,7 +1034,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 								alphavalue1 = 0;
 							backgroundyellowanimation = true;
 							combocount = combocount + 1;
-							yellowcombocount = yellowcombocount+1;
+							yellowcombocount++;
 										
 										 //add spinning star achievement		
 										 if(yellowachivement > 0)
@@ -1069,7 +1069,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 						else if(s1.tag == 1)
 						{	
 						spriteMan.sprites[12].thumbanimation(4);
-						thumb2yellowanimationcounter = thumb2yellowanimationcounter +1;
+						thumb2yellowanimationcounter++;
 						if(!bonustouch)
 							{
 							thumb2doublecolor1value = false;
@@ -1113,7 +1113,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							backgroundyellowanimation = true;
 							combocount = combocount + 1;
 							isCombo = 1;
-							yellowcombocount = yellowcombocount+1;
+							yellowcombocount++;
 										
 										 //add spinning star achievement		
 										 if(yellowachivement > 0)

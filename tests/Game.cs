@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Test helper: starts the player's launcher with a fresh prefs file and runs input-script
+/// commands; finds GUI elements by kind and style index.
+/// </summary>
+public abstract class Game : IDisposable
+{
+	protected readonly string prefs = Path.GetTempFileName();
+	protected readonly StringWriter output = new StringWriter();
+
+	protected void Start(params string[] commands)
+	{
+		Program.Start(prefs, 1);
+		Run(commands);
+	}
+
+	protected void Run(params string[] commands)
+	{
+		foreach (string c in commands) Program.Command(c, output);
+	}
+
+	protected GuiRecord Find(string kind, int style)
+	{
+		return EngineHost.Gui.FirstOrDefault(g => g.Kind == kind && g.Style == style);
+	}
+
+	/// <summary>Taps the centre of the button drawn with the given style, then runs one frame.</summary>
+	protected void TapButton(int style)
+	{
+		GuiRecord b = Find("button", style);
+		Assert.NotNull(b);
+		Run("tap " + (b.Rect.x + b.Rect.width / 2) + " " + (b.Rect.y + b.Rect.height / 2), "wait 1");
+	}
+
+	public void Dispose()
+	{
+		File.Delete(prefs);
+	}
+}
