@@ -46,7 +46,9 @@ public static partial class Scenes
 	{
 		GameObject menu = new GameObject("Mainmenu");
 		menu.AddComponent<mainmenujay>().menuSkin = new GUISkin(48) { name = "MenuSkin" };
-		menu.AddComponent<BlankPage>().enabled = false;
+		BlankPage blankPage = menu.AddComponent<BlankPage>();
+		blankPage.Splash = new Texture { name = "Splash" };
+		blankPage.enabled = false;
 		menu.AddComponent<TestingModule>().enabled = false;
 	}
 
