@@ -147,7 +147,7 @@ public class MenuTests : Game
 			Run("tap " + (row.Rect.x + row.Rect.width / 2) + " " + (row.Rect.y + row.Rect.height / 2), "wait 2");
 			Assert.Equal(clips[k], source.clip.name);
 			Assert.True(source.loop && source.isPlaying);
-			Assert.EndsWith("sound: " + clips[k] + " (loop)", output.ToString().TrimEnd());
+			Assert.EndsWith("sound: " + clips[k], output.ToString().TrimEnd());
 		}
 		NoErrors();
 	}

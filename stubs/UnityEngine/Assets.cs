@@ -72,7 +72,7 @@ namespace UnityEngine
 		{
 			playing = clip;
 			startedAt = EngineHost.realTime;
-			if (clip != null) EngineHost.Report("sound: " + clip.name + (loop ? " (loop)" : ""));
+			if (clip != null) EngineHost.Report("sound: " + clip.name);
 		}
 
 		public void Stop() { playing = null; }
