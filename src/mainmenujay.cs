@@ -133,10 +133,10 @@ public class mainmenujay : MonoBehaviour
         bolt1.Level = 1;
         survivalclick = false;
         isInZenMode = false;
-        isMode = false;
         musicscreen = false;
         isrows = false;
-        isInMode = false;
+        isInMode = isMode;
+        isMode = false;
         isbackActive = false;
         rowsno = 0;
         tempx = -Screen.width;

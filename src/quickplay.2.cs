@@ -232,9 +232,9 @@ public partial class quickplay : MonoBehaviour
 
         if (Input.touchCount ==0)
         {
-            // The pause only fires after pausescreencounter goes past 10. Any touch resets the
-            // counter to 0. This method never increments it, so the count must come from
-            // elsewhere.
+            // Every frame with no touch counts up; the pause fires once pausescreencounter goes
+            // past 10. Any touch resets the counter to 0.
+            pausescreencounter++;
             if (pausescreencounter > 10)
             {
                 mainmenujay.musicseen1 = 0;
