@@ -522,6 +522,7 @@ public partial class bolt1 : MonoBehaviour
         }
         if (Input.touchCount == 0 && !exitprompt)
         {
+            pausescreencounter++;
             // The game pauses only when no finger is down and the counter is above 10. Any touch
             // resets the counter to 0, so a brief lift does not pause.
             if (pausescreencounter > 10)

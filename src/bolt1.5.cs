@@ -1086,6 +1086,9 @@ public partial class bolt1 : MonoBehaviour
 			combocountcomplete=0;
 			break;
 		}
+		if(combocount > previouscombocount) {
+			previouscombocount = combocount;
+		}
 		
 		
 		

@@ -37,25 +37,25 @@ public class gamecomplete : MonoBehaviour {
 	public void Start () {
 
 		loadImages = new LoadImages();
-		// Only row counts 3, 4 and 5 are handled. For any other rowsno, nothing is unlocked or
-		// saved.
-		if(mainmenujay.rowsno == 3)
+		// Only row counts 3, 4 and 5 are handled, below level 50, the last. For any other rowsno,
+		// or on level 50, nothing is unlocked or saved.
+		if(mainmenujay.rowsno == 3 && bolt1.Level < 50)
 		{
 			
-			// bolt1.Level is used directly as the array index, so it must lie within the bounds of
-			// unlock3rows. Writing 0 here and then saving the whole array under "3rows" keeps the
+			// Entry Level is the next level, Level+1, so Level < 50 keeps it within the 50 entries
+			// of unlock3rows. Writing 0 here and then saving the whole array under "3rows" keeps the
 			// stored array and the in-memory array in step.
 			selectionscript.unlock3rows[(int)bolt1.Level] = 0;
 			PlayerPrefsX.SetIntArray("3rows", selectionscript.unlock3rows);
 		}
-		else if(mainmenujay.rowsno == 4)
+		else if(mainmenujay.rowsno == 4 && bolt1.Level < 50)
 		{
 			
 			selectionscript.unlock4rows[(int)bolt1.Level] = 0;
 			PlayerPrefsX.SetIntArray("4rows", selectionscript.unlock4rows);
 		}
 		
-		else if(mainmenujay.rowsno == 5)
+		else if(mainmenujay.rowsno == 5 && bolt1.Level < 50)
 		{
 			
 			selectionscript.unlock5rows[(int)bolt1.Level] = 0;
