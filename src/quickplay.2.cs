@@ -25,8 +25,8 @@ public partial class quickplay : MonoBehaviour
             // startanimation.
             if (startanimation == true)
             {
-                spriteMan.sprites[10].client.transform.position = new Vector3(ray.origin.x, ray.origin.y, 0);
-                spriteMan.sprites[11].client.transform.position = new Vector3(ray1.origin.x, ray1.origin.y, 0);
+                spriteMan.sprites[11].client.transform.position = new Vector3(ray.origin.x, ray.origin.y, 0);
+                spriteMan.sprites[12].client.transform.position = new Vector3(ray1.origin.x, ray1.origin.y, 0);
             }
 			
 			if (Physics.Raycast(ray, out hit, 100)){
@@ -150,7 +150,7 @@ public partial class quickplay : MonoBehaviour
 				// The marker follows whichever touch is holding thumb1. When whichtouch is 1, ray1
 				// is still the default if this frame had only one touch.
 				if (whichtouch==0)
-					spriteMan.sprites[10].client.transform.position=new Vector3(ray.origin.x,ray.origin.y,0);
+					spriteMan.sprites[11].client.transform.position=new Vector3(ray.origin.x,ray.origin.y,0);
 				else
 					spriteMan.sprites[10].client.transform.position=new Vector3(ray1.origin.x,ray1.origin.y,0);
 			}
@@ -179,13 +179,13 @@ public partial class quickplay : MonoBehaviour
 			if (mainmenujay.singletouchdetection!=0)
 			{
 				
-				spriteMan.sprites[10].client.transform.position=new Vector3(-4.5f,-4.3f,0);
-				spriteMan.sprites[11].client.transform.position=new Vector3(1.5f,-4.3f,0);
+				spriteMan.sprites[11].client.transform.position=new Vector3(-4.5f,-4.3f,0);
+				spriteMan.sprites[12].client.transform.position=new Vector3(1.5f,-4.3f,0);
 			}
 			
 			else
 			{
-				spriteMan.sprites[10].client.transform.position=new Vector3(-1.5f,-4.3f,0);
+				spriteMan.sprites[11].client.transform.position=new Vector3(-1.5f,-4.3f,0);
 			}
 			startanimation = false;
 		}
@@ -254,8 +254,8 @@ public partial class quickplay : MonoBehaviour
                                         icount = 0;
                                         alpha = 0.686f;
 
-                spriteMan3.sprites[10].hidden = true;
                 spriteMan3.sprites[11].hidden = true;
+                spriteMan3.sprites[12].hidden = true;
 
                 pausescreencounter = 0;
                 pausescreen = true;

@@ -694,15 +694,15 @@ public partial class quickplay : MonoBehaviour {
                         // marked destroyed, is hidden below the screen. Then gameplay is released.
                         mainmenujay.musicseen1 = 15;
                         SoundController.SoundChange = false;
-                        if (spriteMan3.sprites[10].destroy)
-                        {
-                            spriteMan3.sprites[10].hidden = true;
-                            spriteMan3.sprites[10].client.transform.position = new Vector3(-4.5f, -14f, 0);
-                        }
-                        else if (spriteMan3.sprites[11].destroy)
+                        if (spriteMan3.sprites[11].destroy)
                         {
                             spriteMan3.sprites[11].hidden = true;
                             spriteMan3.sprites[11].client.transform.position = new Vector3(-4.5f, -14f, 0);
+                        }
+                        else if (spriteMan3.sprites[12].destroy)
+                        {
+                            spriteMan3.sprites[12].hidden = true;
+                            spriteMan3.sprites[12].client.transform.position = new Vector3(-4.5f, -14f, 0);
                         }
                         startseen = false;
                         startanimation = false;

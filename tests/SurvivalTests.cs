@@ -254,11 +254,24 @@ public class SurvivalTests : Game
 		Run("wait 1");
 		Assert.Equal(3, Loads("Line 2"));
 		Run("wait 12");
+		Sprite[] s = Sprites;
+		Vector3 fifth = s[10].client.transform.position;
 		TapButton(20);
 		Run("wait 1");
 		Assert.Null(Find("button", 20));
 		Assert.Equal(1f, Time.timeScale);
-		// Resume goes back through the countdown, which asks for the thumb again.
+		// Resume goes back through the countdown, which asks for the thumb again. Holding the
+		// thumb through 3-2-1-go gives play back: the balls fall and the thumb follows the finger,
+		// while the fifth ball stays shown and where it was.
 		Assert.True(Drawn("Images/place-thumb"));
+		Run("down 0 " + At(-1.5f, CatchY), "wait 200");
+		float[] held = s.Skip(6).Take(3).Select(b => b.y1).ToArray();
+		Run("move 0 " + At(Park, CatchY), "wait 1");
+		Assert.NotEqual(held, s.Skip(6).Take(3).Select(b => b.y1));
+		Assert.False(s[11].hidden);
+		Assert.Equal(Park, s[11].client.transform.position.x, 2);
+		Assert.False(s[10].hidden);
+		Assert.Equal(fifth, s[10].client.transform.position);
+		Assert.DoesNotContain(EngineHost.Events, e => e.StartsWith("error"));
 	}
 }
