@@ -53,8 +53,8 @@ public partial class quickplay : MonoBehaviour
 						icount = 0;
                         startanimation = false;
 						// These are the rest positions of the two markers.
-						spriteMan.sprites[10].client.transform.position=new Vector3(-4.5f,-4.3f,0);
-						spriteMan.sprites[11].client.transform.position=new Vector3(1.5f,-4.3f,0);
+						spriteMan.sprites[11].client.transform.position=new Vector3(-4.5f,-4.3f,0);
+						spriteMan.sprites[12].client.transform.position=new Vector3(1.5f,-4.3f,0);
 						
 					}
 					
@@ -110,7 +110,7 @@ public partial class quickplay : MonoBehaviour
 					
 					startanimation = false;
 					
-					spriteMan.sprites[10].client.transform.position=new Vector3(-4.5f,-4.3f,0);
+					spriteMan.sprites[11].client.transform.position=new Vector3(-4.5f,-4.3f,0);
 				}
 				
 			}
@@ -138,7 +138,7 @@ public partial class quickplay : MonoBehaviour
 						icount = 0;
 						startanimation = false;
 						
-						spriteMan.sprites[10].client.transform.position=new Vector3(-4.5f,-4.3f,0);
+						spriteMan.sprites[11].client.transform.position=new Vector3(-4.5f,-4.3f,0);
 					}
 					
 				}
@@ -152,7 +152,7 @@ public partial class quickplay : MonoBehaviour
 				if (whichtouch==0)
 					spriteMan.sprites[11].client.transform.position=new Vector3(ray.origin.x,ray.origin.y,0);
 				else
-					spriteMan.sprites[10].client.transform.position=new Vector3(ray1.origin.x,ray1.origin.y,0);
+					spriteMan.sprites[11].client.transform.position=new Vector3(ray1.origin.x,ray1.origin.y,0);
 			}
         }
         // else there are no touches

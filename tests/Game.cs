@@ -39,6 +39,12 @@ public abstract class Game : IDisposable
 		Run("tap " + (b.Rect.x + b.Rect.width / 2) + " " + (b.Rect.y + b.Rect.height / 2), "wait 1");
 	}
 
+	/// <summary>No script message threw (the stand-in reports each exception as an "error:" event).</summary>
+	protected void NoErrors()
+	{
+		Assert.DoesNotContain(EngineHost.Events, e => e.StartsWith("error"));
+	}
+
 	public void Dispose()
 	{
 		File.Delete(prefs);

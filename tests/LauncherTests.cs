@@ -16,6 +16,6 @@ public class LauncherTests : Game
 		Assert.All(flags, k => Assert.False(PlayerPrefs.HasKey(k)));
 		Assert.Contains(EngineHost.Gui, g => g.Kind == "texture" && g.Texture == "Images/bg");
 		foreach (int style in new[] { 0, 34, 35, 5, 3 }) Assert.NotNull(Find("button", style));
-		Assert.DoesNotContain(EngineHost.Events, e => e.StartsWith("error"));
+		NoErrors();
 	}
 }

@@ -130,8 +130,6 @@ public class LevelTests : Game
 
 	int Count(string ev) { return EngineHost.Events.Count(e => e == ev); }
 
-	void NoErrors() { Assert.DoesNotContain(EngineHost.Events, e => e.StartsWith("error")); }
-
 	[Fact]
 	public void LevelGridOpensOnlyUnlockedLevelsTurnsPagesAndGoesBack()
 	{

@@ -39,11 +39,6 @@ public class MenuTests : Game
 		return Application.loadedLevelName;
 	}
 
-	void NoErrors()
-	{
-		Assert.DoesNotContain(EngineHost.Events, e => e.StartsWith("error"));
-	}
-
 	[Fact]
 	public void PlayZenAndRowsOpenTheLevelGridAndBackStepsOneScreenAtATime()
 	{

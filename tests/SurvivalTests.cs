@@ -116,7 +116,7 @@ public class SurvivalTests : Game
 		Assert.True(Drawn("Images/bar-glow"));
 		Assert.Equal(new Rect(468, 822, 402, 66), s[13].cell);
 		Assert.True(s[13].color.a > 0f);
-		Assert.DoesNotContain(EngineHost.Events, e => e.StartsWith("error"));
+		NoErrors();
 	}
 
 	[Fact]
@@ -145,7 +145,7 @@ public class SurvivalTests : Game
 			Sprite ball = rows == 4 ? null : s[10];
 			Catch(b => Plain(b) && (ball == null ? b.x1 == -0.5f : b == ball));
 		}
-		Assert.DoesNotContain(EngineHost.Events, e => e.StartsWith("error"));
+		NoErrors();
 	}
 
 	[Fact]
@@ -168,7 +168,7 @@ public class SurvivalTests : Game
 		Assert.Equal(2, Loads("Line 2"));
 		Assert.False(quickplay.levefailscript);
 		Assert.Equal(15, quickplay.highscore);
-		Assert.DoesNotContain(EngineHost.Events, e => e.StartsWith("error"));
+		NoErrors();
 	}
 
 	[Fact]
@@ -272,6 +272,6 @@ public class SurvivalTests : Game
 		Assert.Equal(Park, s[11].client.transform.position.x, 2);
 		Assert.False(s[10].hidden);
 		Assert.Equal(fifth, s[10].client.transform.position);
-		Assert.DoesNotContain(EngineHost.Events, e => e.StartsWith("error"));
+		NoErrors();
 	}
 }

@@ -71,7 +71,7 @@ public class TutorialTests : Game
 		// cost a tenth of the 320 px meter, as the last frame shows.
 		Assert.Equal(new[] { "0", "0", "0", "15", "15" }, banners.Select(b => b.Score));
 		Assert.Equal(new[] { 320f, 320f, 320f, 320f, 288f }, banners.Select(b => b.Meter));
-		Assert.DoesNotContain(EngineHost.Events, e => e.StartsWith("error"));
+		NoErrors();
 	}
 
 	[Fact]
@@ -90,7 +90,7 @@ public class TutorialTests : Game
 			Assert.Equal("tutorialimages/5", Play(400).Last().Texture);
 			Assert.Equal(scene, Application.loadedLevelName);
 		}
-		Assert.DoesNotContain(EngineHost.Events, e => e.StartsWith("error: tutorialscript"));
+		NoErrors();
 	}
 
 	[Fact]
