@@ -83,13 +83,8 @@ namespace UnityEngine
 
 		public static int SelectionGrid(Rect position, int selected, GUIContent[] content, int xCount, GUIStyle style)
 		{
-			Rect onScreen = Record("grid", position, null, null, style);
-			if (!Clicked(onScreen) || content.Length == 0) return selected;
-			int rows = (content.Length + xCount - 1) / xCount;
-			int col = (int)((EngineHost.click.Value.x - onScreen.x) / (onScreen.width / xCount));
-			int row = (int)((EngineHost.click.Value.y - onScreen.y) / (onScreen.height / rows));
-			int picked = row * xCount + col;
-			return picked < content.Length ? picked : selected;
+			Record("grid", position, null, null, style);
+			return selected;
 		}
 
 		public static Rect Window(int id, Rect clientRect, WindowFunction func, string text, GUIStyle style)
