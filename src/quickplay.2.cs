@@ -444,6 +444,11 @@ public partial class quickplay : MonoBehaviour
 		}
 		managewaveboolean=true;
     }
+    if (alphavalue != 1)
+    {
+        spriteMan.sprites[13].SetColor(c);
+        coloranimation();
+    }
     // While alphavalue1 is 0 the meter bar flashes on sprite 14, or on sprite 13 during a
     // meter-bar event.
     if (alphavalue1 != 1)

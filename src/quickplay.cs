@@ -208,7 +208,7 @@ public partial class quickplay : MonoBehaviour {
 	//****************************************************
 	public GUISkin menuSkin;
 	
-	bool startseen=false;
+	bool startseen=true;
 	bool startanimation=false;
 	bool meterbarevent=false;
 	byte pausescreencounter=0;

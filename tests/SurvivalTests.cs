@@ -27,7 +27,7 @@ public class SurvivalTests : Game
 
 	/// <summary>
 	/// Starts at the launcher with the tutorial already seen (plus the given prefs lines), then
-	/// taps Mode, Survival and the screen to start.
+	/// taps Mode, Survival and the screen to start. Play waits for the thumbs (see Play).
 	/// </summary>
 	void StartSurvival(params string[] prefsLines)
 	{
@@ -54,6 +54,19 @@ public class SurvivalTests : Game
 	}
 
 	/// <summary>
+	/// Starts play as a player does: the thumbs go down on their rest points (the centre, or both
+	/// sides in two-thumb mode) and are held through 3-2-1-go, then are parked clear of the lanes.
+	/// </summary>
+	void Play(bool twoThumbs = false)
+	{
+		Run("down 0 " + At(twoThumbs ? -4.5f : -1.5f, CatchY), "wait 1");
+		if (twoThumbs) Run("down 1 " + At(1.5f, CatchY), "wait 1");
+		for (int f = 0; f < 300 && (Drawn("Images/centre") || Drawn("Images/left")); f++) Run("wait 1");
+		Run("move 0 " + At(Park, CatchY), "wait 1");
+		if (twoThumbs) Run("move 1 " + At(Park, CatchY), "wait 1");
+	}
+
+	/// <summary>
 	/// Moves the finger's thumb under the lowest falling ball that wanted accepts, parking it
 	/// clear of the lanes while there is none, until such a ball has blasted and been scored.
 	/// Returns the caught ball's colour value.
@@ -77,12 +90,30 @@ public class SurvivalTests : Game
 	}
 
 	[Fact]
-	public void PlayStartsAtOnceAndCatchesMakeCombosBannersAndMisses()
+	public void PlayWaitsForTheThumbThenCountsDownAndStartsTheMusic()
 	{
 		StartSurvival();
-		Run("down 0 " + At(Park, CatchY), "wait 1");
+		Run("wait 100");
+		Assert.True(Drawn("Images/place-thumb"));
+		Assert.Null(Find("button", 20));
+		Func<string[]> sounds = () => EngineHost.Events.SkipWhile(e => e != "scene: Line 2").Where(e => e.StartsWith("sound")).ToArray();
+		Assert.Empty(sounds());
 
-		Assert.False(Drawn("Images/place-thumb"));
+		Play();
+		Assert.Equal(new[] { "sound: thirdsound (one shot)", "sound: secondsound (one shot)", "sound: firstsound (one shot)",
+			"sound: MenuSound", "sound: gosound (one shot)" }, sounds());
+		Sprite[] s = Sprites;
+		Assert.All(s.Skip(6).Take(3), b => Assert.True(b.y1 < 9.2f));
+		Catch(Pink);
+		NoErrors();
+	}
+
+	[Fact]
+	public void CatchesMakeCombosFadingBannersAndMisses()
+	{
+		StartSurvival();
+		Play();
+
 		Sprite[] s = Sprites;
 		Assert.Equal(new[] { -4.5f, -1.5f, 1.5f }, s.Skip(6).Take(3).Select(b => b.x1).OrderBy(x => x));
 		Assert.All(s.Skip(6).Take(3), b => Assert.True(b.y1 < 9.2f && Pink(b)));
@@ -102,6 +133,16 @@ public class SurvivalTests : Game
 			Assert.Contains("sound: " + sounds[combo - 1] + " (one shot)", EngineHost.Events.Skip(heard));
 			Assert.False(s[13].hidden);
 			Assert.Equal(cells[combo - 1], s[13].cell.x);
+			if (combo > 1) continue;
+			// The banner fades in, holds, then fades out.
+			float peak = 0f;
+			for (int f = 0; f < 150 && (peak == 0f || s[13].color.a > 0f); f++)
+			{
+				peak = Math.Max(peak, s[13].color.a);
+				Run("wait 1");
+			}
+			Assert.Equal(1f, peak);
+			Assert.Equal(0f, s[13].color.a);
 		}
 		Assert.Contains(EngineHost.Gui, g => g.Kind == "label" && g.Text == "135");
 
@@ -123,7 +164,7 @@ public class SurvivalTests : Game
 	public void RowsGrowToFourAndFiveLanesAfterTheLevelUpdateBanner()
 	{
 		StartSurvival();
-		Run("down 0 " + At(Park, CatchY), "wait 1");
+		Play();
 		Sprite[] s = Sprites;
 		foreach (int rows in new[] { 4, 5 })
 		{
@@ -152,7 +193,7 @@ public class SurvivalTests : Game
 	public void AnEmptyMeterEndsTheGameSavesTheHighScoreAndRetryReloads()
 	{
 		StartSurvival("Highscore\t10");
-		Run("down 0 " + At(Park, CatchY), "wait 1");
+		Play();
 		for (int k = 0; k < 3; k++) Catch(Pink);
 		int last = 2;
 		while (!quickplay.levefailscript) last = Catch(b => Plain(b) && b.colorvalue % 5 != last % 5);
@@ -175,7 +216,7 @@ public class SurvivalTests : Game
 	public void AHighVoltageBallEndsTheGameAndModeOpensTheMenuOnItsModeScreen()
 	{
 		StartSurvival("Highscore\t100");
-		Run("down 0 " + At(Park, CatchY), "wait 1");
+		Play();
 		quickplay.highvoltageshouldcome = true;
 		Assert.Equal(14, Catch(b => b.colorvalue == 14));
 		Run("wait 1");
@@ -196,7 +237,9 @@ public class SurvivalTests : Game
 	public void InTwoThumbModeAnEnemyTakesOneThumbTheNextEndsTheGameAndHomeLeaves()
 	{
 		StartSurvival("TouchState\t1");
-		Run("down 0 " + At(Park, CatchY), "down 1 " + At(Park, CatchY), "wait 1");
+		Run("down 0 " + At(-4.5f, CatchY), "wait 40");
+		Assert.DoesNotContain(EngineHost.Events, e => e.Contains("thirdsound"));
+		Play(true);
 		Sprite[] s = Sprites;
 		quickplay.enemyshouldcome = true;
 		Assert.Equal(15, Catch(b => b.colorvalue == 15, 0));
@@ -218,7 +261,8 @@ public class SurvivalTests : Game
 	public void EscapeOpensTheExitPromptWhereNoResumesAndYesLeaves()
 	{
 		StartSurvival();
-		Run("down 0 " + At(Park, CatchY), "wait 20", "key Escape", "wait 1");
+		Play();
+		Run("wait 20", "key Escape", "wait 1");
 		Assert.NotNull(Find("button", 42));
 		Sprite[] s = Sprites;
 		float[] held = s.Skip(6).Take(3).Select(b => b.y1).ToArray();
@@ -239,7 +283,8 @@ public class SurvivalTests : Game
 	public void LiftingEveryFingerForMoreThanTenFramesPausesAndItsButtonsWork()
 	{
 		StartSurvival();
-		Run("down 0 " + At(Park, CatchY), "wait 5", "up 0", "wait 11");
+		Play();
+		Run("wait 5", "up 0", "wait 11");
 		Assert.Null(Find("button", 20));
 		Run("wait 1");
 		Assert.All(new[] { 20, 21, 22 }, style => Assert.NotNull(Find("button", style)));
@@ -249,11 +294,13 @@ public class SurvivalTests : Game
 		Run("wait 5");
 		Assert.Equal("Mainmenu", Application.loadedLevelName);
 		MenuToSurvival();
-		Run("wait 12");
+		Play();
+		Run("up 0", "wait 12");
 		TapButton(21);
 		Run("wait 1");
 		Assert.Equal(3, Loads("Line 2"));
-		Run("wait 12");
+		Play();
+		Run("up 0", "wait 12");
 		Sprite[] s = Sprites;
 		Vector3 fifth = s[10].client.transform.position;
 		TapButton(20);
@@ -264,9 +311,9 @@ public class SurvivalTests : Game
 		// thumb through 3-2-1-go gives play back: the balls fall and the thumb follows the finger,
 		// while the fifth ball stays shown and where it was.
 		Assert.True(Drawn("Images/place-thumb"));
-		Run("down 0 " + At(-1.5f, CatchY), "wait 200");
+		Play();
 		float[] held = s.Skip(6).Take(3).Select(b => b.y1).ToArray();
-		Run("move 0 " + At(Park, CatchY), "wait 1");
+		Run("wait 1");
 		Assert.NotEqual(held, s.Skip(6).Take(3).Select(b => b.y1));
 		Assert.False(s[11].hidden);
 		Assert.Equal(Park, s[11].client.transform.position.x, 2);
