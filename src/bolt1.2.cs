@@ -113,7 +113,7 @@ public partial class bolt1 : MonoBehaviour {
 		}
 		// Groups 2 to 7 move one ball each. They use else-if on 0 and 1, so a flag holding any
 		// other value leaves that ball still until counter sets the flag to 0. Each turns near
-		// -0.6 going right and about one unit short of its left endpoint going left.
+		// -0.6 going right and one unit short of its left endpoint, at its starting x, going left.
 		if(isForward_2==0)
 		{
 			xBalls[44] = Mathf.MoveTowards(xBalls[44], 1.5f, xSpeed * Time.deltaTime);
@@ -122,7 +122,7 @@ public partial class bolt1 : MonoBehaviour {
 		else if(isForward_2 == 1)
 		{
 			xBalls[44] = Mathf.MoveTowards(xBalls[44], -3.5f, xSpeed * Time.deltaTime);
-			if(xBalls[44] <= -4.5f)isForward_2=0;
+			if(xBalls[44] <= -2.5f)isForward_2=0;
 		}
 		if(isForward_3==0)
 		{
@@ -132,7 +132,7 @@ public partial class bolt1 : MonoBehaviour {
 		else if(isForward_3 == 1)
 		{
 			xBalls[45] = Mathf.MoveTowards(xBalls[45], -3.8f, xSpeed * Time.deltaTime);
-			if(xBalls[45] <= -4.8f)isForward_3=0;
+			if(xBalls[45] <= -2.8f)isForward_3=0;
 		}
 		if(isForward_4==0)
 		{
@@ -142,7 +142,7 @@ public partial class bolt1 : MonoBehaviour {
 		else if(isForward_4 == 1)
 		{
 			xBalls[46] = Mathf.MoveTowards(xBalls[46], -3.9f, xSpeed * Time.deltaTime);
-			if(xBalls[46] <= -4.9f)isForward_4=0;
+			if(xBalls[46] <= -2.9f)isForward_4=0;
 		}
 		if(isForward_5==0)
 		{
@@ -152,7 +152,7 @@ public partial class bolt1 : MonoBehaviour {
 		else if(isForward_5 == 1)
 		{
 			xBalls[47] = Mathf.MoveTowards(xBalls[47], -3.9f, xSpeed * Time.deltaTime);
-			if(xBalls[47] <= -4.9f)isForward_5=0;
+			if(xBalls[47] <= -2.9f)isForward_5=0;
 		}
 		if(isForward_6==0)
 		{
@@ -162,7 +162,7 @@ public partial class bolt1 : MonoBehaviour {
 		else if(isForward_6 == 1)
 		{
 			xBalls[48] = Mathf.MoveTowards(xBalls[48], -3.85f, xSpeed * Time.deltaTime);
-			if(xBalls[48] <= -4.9f)isForward_6=0;
+			if(xBalls[48] <= -2.85f)isForward_6=0;
 		}
 		if(isForward_7==0)
 		{
@@ -172,7 +172,7 @@ public partial class bolt1 : MonoBehaviour {
 		else if(isForward_7 == 1)
 		{
 			xBalls[49] = Mathf.MoveTowards(xBalls[49], -3.7f, xSpeed * Time.deltaTime);
-			if(xBalls[49] <= -4.7f)isForward_7=0;
+			if(xBalls[49] <= -2.7f)isForward_7=0;
 		}
 		// The combo burst runs after the normal moves in the same frame. A ball therefore moves up
 		// to (xSpeed + xComboSpeed) * deltaTime per frame. For example, with xSpeed 1, xComboSpeed
@@ -243,6 +243,7 @@ public partial class bolt1 : MonoBehaviour {
 					xBalls[47] = Mathf.MoveTowards(xBalls[47], -3.9f, xComboSpeed * Time.deltaTime);
 					xBalls[48] = Mathf.MoveTowards(xBalls[48], -3.85f, xComboSpeed * Time.deltaTime);
 					xBalls[49] = Mathf.MoveTowards(xBalls[49], -3.7f, xComboSpeed * Time.deltaTime);
+					xBalls[52] = Mathf.MoveTowards(xBalls[52], -2.6f, xComboSpeed * Time.deltaTime);
 					xBalls[62] = Mathf.MoveTowards(xBalls[62], -1.4f, xComboSpeed * Time.deltaTime);
 					xBalls[63] = Mathf.MoveTowards(xBalls[63], -1.1f, xComboSpeed * Time.deltaTime);
 					xBalls[64] = Mathf.MoveTowards(xBalls[64], -1.6f, xComboSpeed * Time.deltaTime);
@@ -321,7 +322,7 @@ public partial class bolt1 : MonoBehaviour {
 		BgspriteManager.sprites[18].client.transform.position = new Vector3(xBalls[16],yBalls[16],50);
 		BgspriteManager.sprites[14].client.transform.position = new Vector3(xBalls[17],yBalls[17],50);
 		BgspriteManager.sprites[50].client.transform.position = new Vector3(xBalls[18],yBalls[18],50);
-		BgspriteManager.sprites[22].client.transform.position = new Vector3(xBalls[19],yBalls[19],50);
+		BgspriteManager.sprites[56].client.transform.position = new Vector3(xBalls[19],yBalls[19],50);
 		BgspriteManager.sprites[19].client.transform.position = new Vector3(xBalls[20],yBalls[20],50);
 		BgspriteManager.sprites[20].client.transform.position = new Vector3(xBalls[21],yBalls[21],50);
 		BgspriteManager.sprites[27].client.transform.position = new Vector3(xBalls[22],yBalls[22],50);

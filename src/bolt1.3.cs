@@ -327,7 +327,7 @@ public partial class bolt1 : MonoBehaviour
                         else if (spriteMan.sprites[12].destroy)
                         {
                             spriteMan.sprites[12].hidden = true;
-                            spriteMan.sprites[11].client.transform.position = new Vector3(-4.5f, -14f, 0f);
+                            spriteMan.sprites[12].client.transform.position = new Vector3(-4.5f, -14f, 0f);
                         }
                         // Clearing startseen sends Update into the gameplay branch on the next
                         // frame. On level 1, gameplay also waits until currentobjectivecounter
@@ -444,11 +444,11 @@ public partial class bolt1 : MonoBehaviour
                     }
                 }
             }
-            // The thumb sprite follows the finger that hit thumb1. If whichtouch is 1, ray2 is
-            // only set when two fingers are down.
+            // The thumb sprite follows the finger that hit thumb1. ray2 is only set when two
+            // fingers are down, so a single finger is always followed through rayO.
             if (startanimation)
             {
-                if (whichtouch == 0)
+                if (whichtouch == 0 || Input.touchCount == 1)
                 {
                     spriteMan.sprites[11].client.transform.position = new Vector3(rayO.origin.x, rayO.origin.y, 0f);
                 }
@@ -643,8 +643,8 @@ public partial class bolt1 : MonoBehaviour
                         // Only the first branch, score at or below 3000, uses the base speed. Each
                         // higher band adds 0.1, so above 20000 the boost is 0.3. After that, round
                         // is set and this block never runs again, so later respawns keep their
-                        // previous velocity.
-                        if (!round)
+                        // previous velocity. Special balls (13 to 15) keep their own +0.2 speed.
+                        if (!round && spriteMan.sprites[i].colorvalue < 13)
                         {
                             if (score < 3000)
                             {

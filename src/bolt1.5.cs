@@ -234,6 +234,7 @@ public partial class bolt1 : MonoBehaviour
 							score += combocount*30;
 						}
 						scoreanimation=true;
+						spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
 						backgroundblueanimation=true;
 						alphavalue1 = 0;
 						if((thumb1combovalue) == blue) {
@@ -445,6 +446,7 @@ public partial class bolt1 : MonoBehaviour
 						isCombo=1;
 						spriteMan.sprites[11].thumbanimation(0);
 						spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
+						scoreanimation=true;
 						alphavalue1 = 0;
 						combocount++;
 						greencombocount++;
@@ -511,6 +513,7 @@ public partial class bolt1 : MonoBehaviour
 						isCombo=1;
 						spriteMan.sprites[12].thumbanimation(0);
 						spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
+						scoreanimation=true;
 						alphavalue1 = 0;
 						greencombocount++;
 						if(greenachivement>0) {
@@ -666,6 +669,7 @@ public partial class bolt1 : MonoBehaviour
 						spriteMan.sprites[11].thumbanimation(0);
 						isCombo=1;
 						spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
+						scoreanimation=true;
 						alphavalue1 = 0;
 						combocount++;
 						redcombocount++;
@@ -737,6 +741,7 @@ public partial class bolt1 : MonoBehaviour
 							redachivement--;
 						}
 						spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
+						scoreanimation=true;
 						alphavalue1 = 0;
 						if(thumb2doublecolor3value == false) {
 							score += combocount*15;
@@ -884,6 +889,7 @@ public partial class bolt1 : MonoBehaviour
 						isCombo=1;
 						spriteMan.sprites[11].thumbanimation(0);
 						spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
+						scoreanimation=true;
 						alphavalue1 = 0;
 						backgroundyellowanimation=true;
 						combocount++;
@@ -966,6 +972,7 @@ public partial class bolt1 : MonoBehaviour
 						}
 						
 						spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
+						scoreanimation=true;
 						alphavalue1 = 0;
 						if((thumb2combovalue) == yellow) {
 							thumb2doublecolor5value=true;

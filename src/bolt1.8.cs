@@ -344,9 +344,9 @@ public partial class bolt1 : MonoBehaviour
 		
 		if(allboltareonhold == 1)
 		{
-			// Exits only when updatex is exactly 0. Lerp clamps t at 1, so a frame with
-			// 45*deltaTime >= 1 lands it there.
-			if(updatex.Equals(0f) == false)
+			// Exits once updatex is within half a pixel of 0. Lerp clamps t at 1, so a frame with
+			// 45*deltaTime >= 1 lands it at 0; at higher frame rates it only closes in.
+			if(updatex < -0.5f)
 			{
 				updatex = Mathf.Lerp(updatex, 0, 45f*Time.deltaTime);				
 			}

@@ -161,11 +161,10 @@ public partial class bolt1 : MonoBehaviour
     byte[] colorindex = { 0, 1, 2, 4 };
 
     /// <summary>
-    /// Evaluated when the component is constructed, which Unity does before Awake. Screen.width is
-    /// not reliably valid at that point, so this starting offset (one screen width to the left) may
-    /// not match the real screen.
+    /// The hold banner's x: it starts one screen width to the left, set in Awake, where
+    /// Screen.width is valid.
     /// </summary>
-    float updatex = -Screen.width;
+    float updatex;
 
   
     private byte[] waveposition;
@@ -399,6 +398,7 @@ public partial class bolt1 : MonoBehaviour
 		// holding the previous level's complete or fail script.
 		levelcomplete=null;
 		levelfail=null;
+		updatex = -Screen.width;
         // A byte holds at most 255, which caps how many background balls this count can describe.
         noofBalls = 65;
         // Per-group direction flags, set here to 0, 1 or 2. isForwars_10 is the tenth flag of this

@@ -105,14 +105,14 @@ public class LevelTests : Game
 		if (twoThumbs) Run("move 1 470 209");
 	}
 
-	/// <summary>Moves the held thumb 1 onto the lowest ball of the colour in reach, runs the frame of the contact, then parks the thumb off the lanes.</summary>
-	Sprite Hit(byte colour)
+	/// <summary>Moves the finger's held thumb onto the lowest ball of the colour in reach, runs the frame of the contact, then parks the thumb off the lanes.</summary>
+	Sprite Hit(byte colour, int finger = 0)
 	{
 		Sprite ball = null;
 		WaitUntil(() => (ball = Balls().Where(b => (b.colorvalue == colour || colour < 5 && b.colorvalue == colour + 5) && !b.isblastneeded && b.y1 < 7.5f && b.y1 > -3f).OrderBy(b => b.y1).FirstOrDefault()) != null, 300);
-		Run("move 0 " + At(ball.x1, ball.y1 - ball.velocity), "wait 1");
+		Run("move " + finger + " " + At(ball.x1, ball.y1 - ball.velocity), "wait 1");
 		Assert.True(ball.isblastneeded);
-		Run("move 0 " + Park);
+		Run("move " + finger + " " + (finger == 0 ? Park : "470 209"));
 		return ball;
 	}
 
@@ -334,6 +334,49 @@ public class LevelTests : Game
 		Assert.True(Ball(11).destroy && Ball(11).hidden);
 		Assert.False(Ball(12).hidden);
 		Assert.False(bolt1.levelcomfail);
+
+		// Losing thumb 2 instead: after a pause and a new countdown, thumb 2 stays parked off
+		// screen and thumb 1 stays in play.
+		PlayLevel(1, true);
+		bolt1.enemyshouldcome = true;
+		Catch(Pink);
+		Sprite enemy = Hit(Enemy, 1);
+		WaitUntil(() => !enemy.isblastneeded, 30);
+		Assert.True(Ball(12).destroy && Ball(12).hidden);
+		Run("key Escape", "wait 1");
+		TapButton(43);
+		Run("up 0", "up 1", "wait 2");
+		Begin(true);
+		Assert.Equal(-14f, Ball(12).client.transform.position.y);
+		Assert.InRange(Ball(11).client.transform.position.y, -4.4f, -4.2f);
+		NoErrors();
+	}
+
+	[Fact]
+	public void BackgroundBallsSwingBothWays()
+	{
+		Prefs(1);
+		OpenGrid();
+		TapLevel(1);
+		// Background sprites 34, 35, 36, 43, 44 and 42 draw the balls of groups 2 to 7, which
+		// start one after another and from then on swing right and left without stopping.
+		Sprite[] bg = ((SpriteManager)GameObject.Find("BgSpriteManager").GetComponent("SpriteManager")).sprites;
+		int[] group = { 34, 35, 36, 43, 44, 42 };
+		float[] x = group.Select(k => bg[k].client.transform.position.x).ToArray();
+		int[] moves = new int[6], stops = new int[6];
+		for (int f = 0; f < 900; f++)
+		{
+			Run("wait 1");
+			for (int g = 0; g < 6; g++)
+			{
+				float now = bg[group[g]].client.transform.position.x;
+				if (now != x[g]) moves[g]++;
+				else if (moves[g] > 1) stops[g]++;
+				x[g] = now;
+			}
+		}
+		Assert.All(moves, m => Assert.True(m > 400));
+		Assert.Equal(new int[6], stops);
 		NoErrors();
 	}
 
