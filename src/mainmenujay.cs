@@ -715,7 +715,7 @@ public class mainmenujay : MonoBehaviour
 
           GUI.Label(Theoryrect, "Theory");
 
-          if (fullscreenrect.Contains(Event.current.mousePosition) && !musicrect.Contains(Event.current.mousePosition) && screenno == (byte)5)
+          if (Input.GetMouseButtonUp(0) && fullscreenrect.Contains(Event.current.mousePosition) && !musicrect.Contains(Event.current.mousePosition) && screenno == (byte)5)
           {
               {
 
@@ -1276,12 +1276,11 @@ public class mainmenujay : MonoBehaviour
               {
                   GUI.DrawTexture(new Rect(94f / 480f * Screen.width, 705f / 800f * Screen.height, 300f / 480f * Screen.width, 35f / 800f * Screen.height), taptostart);
               }
-              else
-                  if (tapcounter > (byte)100)
-                  {
+              if (tapcounter > (byte)100)
+              {
 
-                      tapcounter = 0;
-                  }
+                  tapcounter = 0;
+              }
 
           }
 
@@ -1613,7 +1612,7 @@ public class mainmenujay : MonoBehaviour
 
                           xglow[2] = Mathf.MoveTowards(xglow[2], -Screen.width + Screen.width * 65f / 480f, 2500f * Time.deltaTime);
                           yglow[2] = Mathf.MoveTowards(yglow[2], Screen.height * 285f / 800f, 2500f * Time.deltaTime);
-                          imageheightglow[2] = Mathf.MoveTowards(imageheightglow[2], 108.5f, 2500f * Time.deltaTime);
+                          imageheightglow[2] = Mathf.MoveTowards(imageheightglow[2], Screen.height * 108.5f / 800f, 2500f * Time.deltaTime);
 
 
                           x[8] = Mathf.MoveTowards(x[8], -Screen.width + Screen.width * 130f / 480f, 2500f * Time.deltaTime);
@@ -1810,7 +1809,7 @@ public class mainmenujay : MonoBehaviour
                                   {
                                       line1 = Mathf.Lerp(line1, -(300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
                                       line2 = Mathf.Lerp(line2, Screen.height + (300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
-                                      line4 = Mathf.Lerp(line2, Screen.height + (300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
+                                      line4 = Mathf.Lerp(line4, Screen.height + (300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
                                   }
 
                                   if (line1 < -(100f * Screen.height) / 800f && line2 > Screen.height)
@@ -1856,7 +1855,7 @@ public class mainmenujay : MonoBehaviour
                                       {
                                           line1 = Mathf.Lerp(line1, -(300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
                                           line2 = Mathf.Lerp(line2, Screen.height + (300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
-                                          line4 = Mathf.Lerp(line2, Screen.height + (300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
+                                          line4 = Mathf.Lerp(line4, Screen.height + (300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
                                       }
 
                                       if (line1 < -(100f * Screen.height) / 800f && line2 > Screen.height)
@@ -1902,7 +1901,7 @@ public class mainmenujay : MonoBehaviour
                                           {
                                               line1 = Mathf.Lerp(line1, -(300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
                                               line2 = Mathf.Lerp(line2, Screen.height + (300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
-                                              line4 = Mathf.Lerp(line2, Screen.height + (300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
+                                              line4 = Mathf.Lerp(line4, Screen.height + (300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
                                           }
 
                                           if (line1 < -(100f * Screen.height) / 800f && line2 > Screen.height)
