@@ -362,15 +362,14 @@ public partial class quickplay : MonoBehaviour
 						
 				
 						// Speed bonus by score: below 3000 none, up to 10000 +0.1, up to 20000
-						// +0.2, above +0.3. A score of exactly 3000 matches no branch, so velocity
-						// keeps its earlier value. Once the +0.3 tier is reached, round stops any
+						// +0.2, above +0.3. Once the +0.3 tier is reached, round stops any
 						// further speed changes. Special pieces already have +0.2 but are changed
 						// again here.
 						if (round==false){
 							if (score<3000){						
 								spriteMan.sprites[i].velocity=speed[Random.Range(0,speed.Length)];
 							}
-							else if (score>3000 && score<=10000)
+							else if (score>=3000 && score<=10000)
 							{
 								spriteMan.sprites[i].velocity=speed[Random.Range(0,speed.Length)]+0.1f;
 							}

@@ -265,6 +265,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							 score = score+(combocount*30);
 							}
 							scoreanimation = true;
+							spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
 							backgroundblueanimation = true;
 							alphavalue1 = 0;
 							if(thumb1combovalue == blue)

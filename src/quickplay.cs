@@ -569,7 +569,7 @@ public partial class quickplay : MonoBehaviour {
 		BgspriteManager.sprites[18].client.transform.position = new Vector3(xBalls[16], yBalls[16],50);
 		BgspriteManager.sprites[14].client.transform.position = new Vector3(xBalls[17], yBalls[17],50);
 		BgspriteManager.sprites[50].client.transform.position = new Vector3(xBalls[18], yBalls[18],50);
-		BgspriteManager.sprites[22].client.transform.position = new Vector3(xBalls[19], yBalls[19],50);
+		BgspriteManager.sprites[56].client.transform.position = new Vector3(xBalls[19], yBalls[19],50);
 		BgspriteManager.sprites[19].client.transform.position = new Vector3(xBalls[20], yBalls[20],50);
 		BgspriteManager.sprites[20].client.transform.position = new Vector3(xBalls[21], yBalls[21],50);
 		BgspriteManager.sprites[27].client.transform.position = new Vector3(xBalls[22], yBalls[22],50);

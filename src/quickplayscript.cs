@@ -185,7 +185,7 @@ public partial class quickplay : MonoBehaviour {
         else if (isForward_2 == 1)
         {
             xBalls[44] = Mathf.MoveTowards(xBalls[44], -3.5F, xSpeed * Time.deltaTime);
-            if (xBalls[44] <= -4.5F)
+            if (xBalls[44] <= -2.5F)
             {
                 isForward_2 = 0;
             }
@@ -201,7 +201,7 @@ public partial class quickplay : MonoBehaviour {
         else if (isForward_3 == 1)
         {
             xBalls[45] = Mathf.MoveTowards(xBalls[45], -3.8F, xSpeed * Time.deltaTime);
-            if (xBalls[45] <= -4.8F)
+            if (xBalls[45] <= -2.8F)
             {
                 isForward_3 = 0;
             }
@@ -217,7 +217,7 @@ public partial class quickplay : MonoBehaviour {
         else if (isForward_4 == 1)
         {
             xBalls[46] = Mathf.MoveTowards(xBalls[46], -3.9F, xSpeed * Time.deltaTime);
-            if (xBalls[46] <= -4.9F)
+            if (xBalls[46] <= -2.9F)
             {
                 isForward_4 = 0;
             }
@@ -233,7 +233,7 @@ public partial class quickplay : MonoBehaviour {
         else if (isForward_5 == 1)
         {
             xBalls[47] = Mathf.MoveTowards(xBalls[47], -3.9F, xSpeed * Time.deltaTime);
-            if (xBalls[47] <= -4.9F)
+            if (xBalls[47] <= -2.9F)
             {
                 isForward_5 = 0;
             }
@@ -249,7 +249,7 @@ public partial class quickplay : MonoBehaviour {
         else if (isForward_6 == 1)
         {
             xBalls[48] = Mathf.MoveTowards(xBalls[48], -3.85F, xSpeed * Time.deltaTime);
-            if (xBalls[48] <= -4.9F)
+            if (xBalls[48] <= -2.85F)
             {
                 isForward_6 = 0;
             }
@@ -265,7 +265,7 @@ public partial class quickplay : MonoBehaviour {
         else if (isForward_7 == 1)
         {
             xBalls[49] = Mathf.MoveTowards(xBalls[49], -3.7F, xSpeed * Time.deltaTime);
-            if (xBalls[49] <= -4.7F)
+            if (xBalls[49] <= -2.7F)
             {
                 isForward_7 = 0;
             }
@@ -440,7 +440,7 @@ public partial class quickplay : MonoBehaviour {
 		
 		if(!PlayerPrefs.HasKey("SfxPrefab"))
 		{
-			PlayerPrefs.SetInt ("SfxPrefab", musicon);
+			PlayerPrefs.SetInt ("SfxPrefab", sfxon);
 		}
 		else {
 			sfxon  = (byte)PlayerPrefs.GetInt ("SfxPrefab");
@@ -489,6 +489,15 @@ public partial class quickplay : MonoBehaviour {
         while(color1==color3 || color2==color3)
         {
             color3 = colorindex[Random.Range(0, (int)colorindex.Length)];
+        }
+        // color2 becomes 2 (pink); whichever of color1 and color3 drew 2 takes color2's value.
+        if(color1==2)
+        {
+            color1 = color2;
+        }
+        else if(color3==2)
+        {
+            color3 = color2;
         }
         color2 = 2;
         color5 = colorindex[Random.Range(0, (int)colorindex.Length)];

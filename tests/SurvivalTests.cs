@@ -109,6 +109,22 @@ public class SurvivalTests : Game
 	}
 
 	[Fact]
+	public void TheBackgroundBallsKeepSwingingWhileThePromptWaits()
+	{
+		StartSurvival();
+		Sprite[] bg = ((SpriteManager)GameObject.Find("BgSpriteManager").GetComponent("SpriteManager")).sprites;
+		// The sprites of background balls 44 to 49, which all set off within the first 300 frames.
+		int[] balls = { 34, 35, 36, 43, 44, 42 };
+		Run("wait 300");
+		for (int f = 0; f < 450; f++)
+		{
+			float[] was = balls.Select(b => bg[b].client.transform.position.x).ToArray();
+			Run("wait 1");
+			Assert.All(balls.Select((b, k) => bg[b].client.transform.position.x - was[k]), d => Assert.NotEqual(0f, d));
+		}
+	}
+
+	[Fact]
 	public void CatchesMakeCombosFadingBannersAndMisses()
 	{
 		StartSurvival();
@@ -157,6 +173,37 @@ public class SurvivalTests : Game
 		Assert.True(Drawn("Images/bar-glow"));
 		Assert.Equal(new Rect(468, 822, 402, 66), s[13].cell);
 		Assert.True(s[13].color.a > 0f);
+		NoErrors();
+	}
+
+	[Fact]
+	public void EveryStartGivesAThreeColourWaveThreeDifferentColours()
+	{
+		// Each start, and each restart from the pause screen, draws a new palette.
+		StartSurvival();
+		for (int start = 0; start < 4; start++)
+		{
+			if (start > 0)
+			{
+				Run("up 0", "wait 12");
+				TapButton(21);
+				Run("wait 1");
+			}
+			Play();
+			// Wave 2 lists color1, color2 and color3; each ball takes its entry as it respawns.
+			quickplay.wave = 1;
+			Sprite[] s = Sprites;
+			int[] colours = { -1, -1, -1 };
+			for (int f = 0; f < 600 && colours.Contains(-1); f++)
+			{
+				float[] was = s.Skip(6).Take(3).Select(b => b.y1).ToArray();
+				Run("wait 1");
+				for (int k = 0; k < 3; k++)
+					if (was[k] >= 9.2f && s[6 + k].y1 < 9.2f && quickplay.wave == 2) colours[k] = s[6 + k].colorvalue;
+			}
+			Assert.DoesNotContain(-1, colours);
+			Assert.Equal(3, colours.Distinct().Count());
+		}
 		NoErrors();
 	}
 
