@@ -47,10 +47,10 @@ public partial class bolt1 : MonoBehaviour
         {
             musicon = (byte)PlayerPrefs.GetInt("SoundPrefab");
         }
-        // If the sfx key is missing, it is seeded from musicon, not from sfxon.
+        // If the sfx key is missing, it is seeded from sfxon.
         if (!PlayerPrefs.HasKey("SfxPrefab"))
         {
-            PlayerPrefs.SetInt("SfxPrefab", (int)musicon);
+            PlayerPrefs.SetInt("SfxPrefab", (int)sfxon);
         }
         else
         {

@@ -147,9 +147,9 @@ public partial class quickplay : MonoBehaviour
 			
 			if (startanimation==true)
 			{
-				// The marker follows whichever touch is holding thumb1. When whichtouch is 1, ray1
-				// is still the default if this frame had only one touch.
-				if (whichtouch==0)
+				// The marker follows whichever touch is holding thumb1. ray1 is only set when this
+				// frame had two touches, so a single touch is always followed through ray.
+				if (whichtouch==0 || Input.touchCount==1)
 					spriteMan.sprites[11].client.transform.position=new Vector3(ray.origin.x,ray.origin.y,0);
 				else
 					spriteMan.sprites[11].client.transform.position=new Vector3(ray1.origin.x,ray1.origin.y,0);
@@ -363,9 +363,8 @@ public partial class quickplay : MonoBehaviour
 				
 						// Speed bonus by score: below 3000 none, up to 10000 +0.1, up to 20000
 						// +0.2, above +0.3. Once the +0.3 tier is reached, round stops any
-						// further speed changes. Special pieces already have +0.2 but are changed
-						// again here.
-						if (round==false){
+						// further speed changes. Special pieces (13 to 15) keep their own +0.2.
+						if (round==false && spriteMan.sprites[i].colorvalue<13){
 							if (score<3000){						
 								spriteMan.sprites[i].velocity=speed[Random.Range(0,speed.Length)];
 							}

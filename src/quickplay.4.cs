@@ -520,6 +520,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							isCombo = 1;
 							spriteMan.sprites[11].thumbanimation(0);
 							spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
+							scoreanimation = true;
 							
 								alphavalue1 = 0;
 								combocount = combocount + 1;
@@ -597,6 +598,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							isCombo = 1;
 							spriteMan.sprites[12].thumbanimation(0);
 							spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
+							scoreanimation = true;
 							
 								alphavalue1 = 0;
 							greencombocount++;
@@ -776,6 +778,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							spriteMan.sprites[11].thumbanimation(0);
 							isCombo = 1;
 							spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
+							scoreanimation = true;
 							
 								alphavalue1 = 0;
 								combocount = combocount + 1;
@@ -860,6 +863,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 										 redachivement--;
 										 }
 							spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
+							scoreanimation = true;
 							
 								alphavalue1 = 0;
 							if(!thumb2doublecolor3value)
@@ -1031,6 +1035,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							isCombo = 1;
 							spriteMan.sprites[11].thumbanimation(0);
 							spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
+							scoreanimation = true;
 							
 								alphavalue1 = 0;
 							backgroundyellowanimation = true;
@@ -1130,6 +1135,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							 score = score+(combocount*30);
 							}
 							spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
+							scoreanimation = true;
 							
 								alphavalue1 = 0;
 							if(thumb2combovalue == yellow)

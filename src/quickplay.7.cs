@@ -295,11 +295,10 @@ public partial class quickplay : MonoBehaviour {
 		}
 		
 		if(allboltareonhold == 1){
-			// This compares the float with 0 exactly, so the slide ends only once Lerp lands on 0
-			// itself. Lerp clamps its factor to 1, so a frame with deltaTime of 1/45 s or longer
-			// finishes the slide at once. At 60 fps each frame covers about 75% of the remaining
-			// distance.
-			if(updatex!=0){
+			// The slide ends once updatex is within half a pixel of 0. Lerp clamps its factor to
+			// 1, so a frame with deltaTime of 1/45 s or longer finishes the slide at once. At 60
+			// fps each frame covers about 75% of the remaining distance.
+			if(updatex < -0.5f){
 				updatex = Mathf.Lerp(updatex,0,45*Time.deltaTime);
 			}else{
 				allboltareonhold = 2;

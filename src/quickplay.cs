@@ -132,9 +132,10 @@ public partial class quickplay : MonoBehaviour {
 	
 
 	/// <summary>
-	/// This starts one full screen width to the left of zero, measured in pixels, not world units.
+	/// This starts one full screen width to the left of zero, measured in pixels, not world units;
+	/// Awake sets it, where Screen.width is valid.
 	/// </summary>
-	float updatex = -Screen.width;
+	float updatex;
 	bool scoreanimation=false;
 	float r=1.0f;float g=1.0f;float v=1.0f;float a=0.5f;
 	
@@ -295,6 +296,7 @@ public partial class quickplay : MonoBehaviour {
 	/// draw them.
 	/// </summary>
 	void Awake() {
+		updatex = -Screen.width;
 		// This count sizes both coordinate arrays. Valid ball indices are 0 to 64, and
 		// initializeBgBallsPosition writes every one of them.
 		noofBalls = (byte)65;

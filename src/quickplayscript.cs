@@ -340,6 +340,7 @@ public partial class quickplay : MonoBehaviour {
                     xBalls[47] = Mathf.MoveTowards(xBalls[47], -3.9F, xComboSpeed * Time.deltaTime);
                     xBalls[48] = Mathf.MoveTowards(xBalls[48], -3.85F, xComboSpeed * Time.deltaTime);
                     xBalls[49] = Mathf.MoveTowards(xBalls[49], -3.7F, xComboSpeed * Time.deltaTime);
+                    xBalls[52] = Mathf.MoveTowards(xBalls[52], -2.6F, xComboSpeed * Time.deltaTime);
                     xBalls[62] = Mathf.MoveTowards(xBalls[62], -1.4F, xComboSpeed * Time.deltaTime);
                     xBalls[63] = Mathf.MoveTowards(xBalls[63], -1.1F, xComboSpeed * Time.deltaTime);
                     xBalls[64] = Mathf.MoveTowards(xBalls[64], -1.6F, xComboSpeed * Time.deltaTime);
