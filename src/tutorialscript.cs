@@ -332,7 +332,7 @@ public class tutorialscript : MonoBehaviour
 		
 		if(!PlayerPrefs.HasKey("SfxPrefab"))
 		{
-			PlayerPrefs.SetInt("SfxPrefab",musicon);
+			PlayerPrefs.SetInt("SfxPrefab",sfxon);
 		}
 		else
 		{
@@ -928,7 +928,7 @@ public class tutorialscript : MonoBehaviour
 				}
 				else
 				{
-					if(powerupsshouldcome==true&&i==0)
+					if(powerupsshouldcome==true&&i==6)
 					{
                         print("powerupshouldcome");
                         spriteMan.sprites[i].SetSizeXY(3.8f, 3.8f);
@@ -940,7 +940,7 @@ public class tutorialscript : MonoBehaviour
 
                         SoundController.SoundChange = false;
                     }
-					else if(enemyshouldcome==true&&i==1)
+					else if(enemyshouldcome==true&&i==7)
 					{
                         print("enemyshouldcome");
                         spriteMan.sprites[i].SetSizeXY(3.8f, 3.8f);
@@ -955,7 +955,7 @@ public class tutorialscript : MonoBehaviour
 
                         SoundController.SoundChange = false;
                     }		
-					else if(highvoltageshouldcome==true&&i==0)
+					else if(highvoltageshouldcome==true&&i==6)
 					{
                         print("highvoltageshouldcome");
                         spriteMan.sprites[i].SetSizeXY(3.8f, 3.8f);
@@ -4179,6 +4179,10 @@ public class tutorialscript : MonoBehaviour
 		
 		bonustouch = false;
 		megatouch = false;
+		enemyshouldcome = false;
+		highvoltageshouldcome = false;
+		// A sound asked for by a ball that came in the last frame is not played in the next scene.
+		SoundController.SoundChange = true;
 		
 		thumb1blueanimationcounter = 0;
 		thumb1greenanimationcounter = 0;
@@ -4389,6 +4393,7 @@ public class tutorialscript : MonoBehaviour
                 tutox4start = false;
                 tutoseen = 4;
             }
+            findanimationstatus(spriteMan.sprites[6], spriteMan.sprites[6]);
         }
 	
 		

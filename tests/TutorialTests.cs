@@ -67,9 +67,10 @@ public class TutorialTests : Game
 		Assert.Equal("Mainmenu", Application.loadedLevelName);
 		Assert.Equal(new[] { "tutorialimages/2", "tutorialimages/3", "tutorialimages/4", "tutorialimages/new2", "tutorialimages/5" }, banners.Select(b => b.Texture));
 		Assert.Equal(new[] { "2", "2 2", "2 2 2", "2 2 4", "" }, banners.Select(b => string.Join(" ", b.Hits.OrderBy(c => c))));
-		// The combo made under banner 4 shows when new2 comes up; the pink and yellow of new2
-		// cost a tenth of the 320 px meter, as the last frame shows.
-		Assert.Equal(new[] { "0", "0", "0", "15", "15" }, banners.Select(b => b.Score));
+		// Every lane's clears count, the first ball's too: the third pink (15) shows when banner 4
+		// comes up and the sixth (2 x 15 more) when new2 does; the pink and yellow of new2 cost a
+		// tenth of the 320 px meter, as the last frame shows.
+		Assert.Equal(new[] { "0", "0", "15", "45", "45" }, banners.Select(b => b.Score));
 		Assert.Equal(new[] { 320f, 320f, 320f, 320f, 288f }, banners.Select(b => b.Meter));
 		NoErrors();
 	}
@@ -90,6 +91,29 @@ public class TutorialTests : Game
 			Assert.Equal("tutorialimages/5", Play(400).Last().Texture);
 			Assert.Equal(scene, Application.loadedLevelName);
 		}
+		NoErrors();
+	}
+
+	[Fact]
+	public void StepFiveSendsAHighVoltageAndAnEnemyBallThatTheNextTutorialDoesNotStartWith()
+	{
+		Start("wait 5");
+		// As the level grid leaves it when it was reached again through its back button.
+		mainmenujay.tutscreen = 0;
+		Application.LoadLevel("tu");
+		Run("wait 1");
+		Assert.Equal("tutorialimages/5", Play(400, "tutorialimages/5").Last().Texture);
+		Run("up 1", "wait 10");
+
+		Sprite[] sprites = ((SpriteManager)GameObject.Find("SpriteManager").GetComponent("SpriteManager")).sprites;
+		Assert.Equal(new byte[] { 14, 15 }, sprites.Skip(6).Take(2).Select(s => s.colorvalue));
+		Assert.All(sprites.Skip(6).Take(2), s => Assert.InRange(s.y1, 0f, 8f));
+
+		Run("key Escape", "wait 5");
+		TapButton(34);
+		Run("wait 35");
+		sprites = ((SpriteManager)GameObject.Find("SpriteManager").GetComponent("SpriteManager")).sprites;
+		Assert.Equal(new byte[] { 2, 23, 23 }, sprites.Skip(6).Take(3).Select(s => s.colorvalue));
 		NoErrors();
 	}
 
