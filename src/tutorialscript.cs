@@ -69,7 +69,7 @@ public class tutorialscript : MonoBehaviour
 	private byte pink = 28;
 	private byte yellow = 29;
 	
-	private float updatex = - Screen.width;
+	private float updatex;
 	private float[] speed = new float[5]{0.3f, 0.3f, 0.3f, 0.3f, 0.3f};
 	private bool runupdate = true;
 	private float r = 1f;
@@ -274,6 +274,7 @@ public class tutorialscript : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
+		updatex = -Screen.width;
         quickplay.stopcollision = false;
         bolt1.levelcomfail = false;
         linearr = Instantiate(ballPrefab, new Vector3(1.5f, -0.25f, 1), Quaternion.identity) as GameObject;
@@ -985,14 +986,15 @@ public class tutorialscript : MonoBehaviour
 					}
 					// Fall speed rises with score, once per respawn until the top tier sets round.
 					// Example with base 0.3: below 3000 it is 0.3; up to 10000 it is 0.4; up to
-					// 20000 it is 0.5; above that it is 0.6 and stays locked.
-					if(round==false)
+					// 20000 it is 0.5; above that it is 0.6 and stays locked. Special balls (13 to
+					// 15) keep their own +0.2.
+					if(round==false && spriteMan.sprites[i].colorvalue<13)
 					{
 						if(score<3000)
 						{
                             spriteMan.sprites[i].velocity = speed[UnityEngine.Random.Range(0, speed.Length)];
                         }
-						else if(score>3000&&score<=10000)
+						else if(score>=3000&&score<=10000)
 						{
                             spriteMan.sprites[i].velocity = speed[UnityEngine.Random.Range(0, speed.Length)]+0.1f;
                         }
@@ -4543,8 +4545,8 @@ public class tutorialscript : MonoBehaviour
 		if(allboltareonhold==1)
 		{
 			// Lerp moves the banner toward 0 every frame. The step to state 2 waits until updatex
-			// becomes exactly 0.
-			if(updatex.Equals(0)==false)
+			// is within half a pixel of 0.
+			if(updatex < -0.5f)
 			{
 				updatex=Mathf.Lerp(updatex,0,45*Time.deltaTime);
 			}
