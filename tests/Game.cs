@@ -45,6 +45,31 @@ public abstract class Game : IDisposable
 		Assert.DoesNotContain(EngineHost.Events, e => e.StartsWith("error"));
 	}
 
+	/// <summary>
+	/// Background sprites 34, 35, 36, 43, 44 and 42 draw balls 44 to 49, which set off one after
+	/// another once the scene has started and from then on swing right and left without stopping.
+	/// </summary>
+	protected void BackgroundBallsKeepSwinging()
+	{
+		Sprite[] bg = ((SpriteManager)GameObject.Find("BgSpriteManager").GetComponent("SpriteManager")).sprites;
+		int[] balls = { 34, 35, 36, 43, 44, 42 };
+		float[] x = balls.Select(k => bg[k].client.transform.position.x).ToArray();
+		int[] moves = new int[6], stops = new int[6];
+		for (int f = 0; f < 900; f++)
+		{
+			Run("wait 1");
+			for (int b = 0; b < 6; b++)
+			{
+				float now = bg[balls[b]].client.transform.position.x;
+				if (now != x[b]) moves[b]++;
+				else if (moves[b] > 1) stops[b]++;
+				x[b] = now;
+			}
+		}
+		Assert.All(moves, m => Assert.True(m > 400));
+		Assert.Equal(new int[6], stops);
+	}
+
 	public void Dispose()
 	{
 		File.Delete(prefs);

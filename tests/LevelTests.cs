@@ -13,7 +13,7 @@ using Xunit;
 public class LevelTests : Game
 {
 	const byte Pink = 2, Yellow = 4, Perfect = 13, HighVoltage = 14, Enemy = 15;
-	const string Park = "10 209";
+	const string Park = "10 209", Park1 = "470 209";
 
 	/// <summary>Starts afresh at the launcher.</summary>
 	void Restart()
@@ -102,7 +102,7 @@ public class LevelTests : Game
 		if (twoThumbs) Run("down 0 " + At(-4.5f, -4.3f), "down 1 " + At(1.5f, -4.3f));
 		else Run("down 0 " + At(-1.5f, -4.3f));
 		WaitUntil(() => !Texture("Images/centre") && !Texture("Images/left") && Balls().Any(b => b.y1 < 9f), 400);
-		if (twoThumbs) Run("move 1 470 209");
+		if (twoThumbs) Run("move 1 " + Park1);
 	}
 
 	/// <summary>Moves the finger's held thumb onto the lowest ball of the colour in reach, runs the frame of the contact, then parks the thumb off the lanes.</summary>
@@ -112,7 +112,7 @@ public class LevelTests : Game
 		WaitUntil(() => (ball = Balls().Where(b => (b.colorvalue == colour || colour < 5 && b.colorvalue == colour + 5) && !b.isblastneeded && b.y1 < 7.5f && b.y1 > -3f).OrderBy(b => b.y1).FirstOrDefault()) != null, 300);
 		Run("move " + finger + " " + At(ball.x1, ball.y1 - ball.velocity), "wait 1");
 		Assert.True(ball.isblastneeded);
-		Run("move " + finger + " " + (finger == 0 ? Park : "470 209"));
+		Run("move " + finger + " " + (finger == 0 ? Park : Park1));
 		return ball;
 	}
 
@@ -358,25 +358,7 @@ public class LevelTests : Game
 		Prefs(1);
 		OpenGrid();
 		TapLevel(1);
-		// Background sprites 34, 35, 36, 43, 44 and 42 draw the balls of groups 2 to 7, which
-		// start one after another and from then on swing right and left without stopping.
-		Sprite[] bg = ((SpriteManager)GameObject.Find("BgSpriteManager").GetComponent("SpriteManager")).sprites;
-		int[] group = { 34, 35, 36, 43, 44, 42 };
-		float[] x = group.Select(k => bg[k].client.transform.position.x).ToArray();
-		int[] moves = new int[6], stops = new int[6];
-		for (int f = 0; f < 900; f++)
-		{
-			Run("wait 1");
-			for (int g = 0; g < 6; g++)
-			{
-				float now = bg[group[g]].client.transform.position.x;
-				if (now != x[g]) moves[g]++;
-				else if (moves[g] > 1) stops[g]++;
-				x[g] = now;
-			}
-		}
-		Assert.All(moves, m => Assert.True(m > 400));
-		Assert.Equal(new int[6], stops);
+		BackgroundBallsKeepSwinging();
 		NoErrors();
 	}
 

@@ -112,16 +112,7 @@ public class SurvivalTests : Game
 	public void TheBackgroundBallsKeepSwingingWhileThePromptWaits()
 	{
 		StartSurvival();
-		Sprite[] bg = ((SpriteManager)GameObject.Find("BgSpriteManager").GetComponent("SpriteManager")).sprites;
-		// The sprites of background balls 44 to 49, which all set off within the first 300 frames.
-		int[] balls = { 34, 35, 36, 43, 44, 42 };
-		Run("wait 300");
-		for (int f = 0; f < 450; f++)
-		{
-			float[] was = balls.Select(b => bg[b].client.transform.position.x).ToArray();
-			Run("wait 1");
-			Assert.All(balls.Select((b, k) => bg[b].client.transform.position.x - was[k]), d => Assert.NotEqual(0f, d));
-		}
+		BackgroundBallsKeepSwinging();
 	}
 
 	[Fact]
