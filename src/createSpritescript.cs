@@ -91,32 +91,32 @@ public class createSpritescript{
 		// 0.6 wide by 17 tall.
 		for(byte i=0;i<6;i++){
 			if(i<5){
-				Sprite enemysprite9=spriteMan.AddSprite((GameObject)lines[i],0.6f,17f,802f,585f,100f,100f,Vector3.zero,false);	
+				spriteMan.AddSprite((GameObject)lines[i],0.6f,17f,802f,585f,100f,100f,Vector3.zero,false);	
 			}
 			else{
-				Sprite enemysprite10=spriteMan.AddSprite((GameObject)lines[i],0.6f,17f,702f,585f,100f,100f,Vector3.zero,false);	
+				spriteMan.AddSprite((GameObject)lines[i],0.6f,17f,702f,585f,100f,100f,Vector3.zero,false);	
 			}
 		}
 		
 		for(byte i=0;i<5;i++){
 			
-			Sprite enemysprite11=spriteMan.AddSprite((GameObject)ball1[i],2.8f,2.8f,0f,117f,117f,117f,Vector3.zero,false);
+			spriteMan.AddSprite((GameObject)ball1[i],2.8f,2.8f,0f,117f,117f,117f,Vector3.zero,false);
 		}
 		
 		// Thumb sprites read from y 1024 on the sheet with a 150 by 150 region, larger than the
 		// 117 ball cell.
 		for(byte i=0;i<2;i++){
-			Sprite enemysprite12=spriteMan.AddSprite((GameObject)thumbs[i],2.8f,2.8f,0f,1024f,150f,150f,Vector3.zero,false);
+			spriteMan.AddSprite((GameObject)thumbs[i],2.8f,2.8f,0f,1024f,150f,150f,Vector3.zero,false);
 		}
 		
 		
 		
 		for(byte i=0;i<2;i++){
 			if(i==0){
-				Sprite enemysprite13=spriteMan.AddSprite((GameObject)ball2[i],5.8f,2f,585,702,117,117,Vector3.zero,false);
+				spriteMan.AddSprite((GameObject)ball2[i],5.8f,2f,585,702,117,117,Vector3.zero,false);
 			}
 			else{
-				Sprite enemysprite14=spriteMan.AddSprite((GameObject)ball2[i],3.8f,2f,744,956,241,111,Vector3.zero,false);
+				spriteMan.AddSprite((GameObject)ball2[i],3.8f,2f,744,956,241,111,Vector3.zero,false);
 			}
 		}
 		
@@ -138,121 +138,121 @@ public class createSpritescript{
 		
 		// The first four decorations take consecutive cells: x = 127 * i gives 0, 127, 254, 381.
 		for(byte i=0;i<4;i++){
-			Sprite enemysprite7=BgspriteManager.AddSprite(bgBalls[i],1.5f,1.5f,127*i,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i],1.5f,1.5f,127*i,128,127,128,Vector3.zero,false);
 		}
 		
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite8=BgspriteManager.AddSprite(bgBalls[4],2f,2f,508,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[4],2f,2f,508,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite9=BgspriteManager.AddSprite(bgBalls[5],1.5f,1.5f,635,128,127,128,Vector3.zero,false);
-		}
-		
-		for(byte i=0;i<1;i++){
-			Sprite enemysprite10=BgspriteManager.AddSprite(bgBalls[i+6],1.5f,1.5f,762,128,127,128,Vector3.zero,false);
-		}
-		for(byte i=0;i<1;i++){
-			Sprite enemysprite11=BgspriteManager.AddSprite(bgBalls[i+7],1.3f,1.3f,762,128,127,128,Vector3.zero,false);
-		}
-		for(byte i=0;i<1;i++){
-			Sprite enemysprite12=BgspriteManager.AddSprite(bgBalls[i+8],0.5f,0.5f,762,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[5],1.5f,1.5f,635,128,127,128,Vector3.zero,false);
 		}
 		
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite13=BgspriteManager.AddSprite(bgBalls[i+9],1.5f,1.5f,889,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+6],1.5f,1.5f,762,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite14=BgspriteManager.AddSprite(bgBalls[i+10],1f,1f,889,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+7],1.3f,1.3f,762,128,127,128,Vector3.zero,false);
+		}
+		for(byte i=0;i<1;i++){
+			BgspriteManager.AddSprite(bgBalls[i+8],0.5f,0.5f,762,128,127,128,Vector3.zero,false);
+		}
+		
+		for(byte i=0;i<1;i++){
+			BgspriteManager.AddSprite(bgBalls[i+9],1.5f,1.5f,889,128,127,128,Vector3.zero,false);
+		}
+		for(byte i=0;i<1;i++){
+			BgspriteManager.AddSprite(bgBalls[i+10],1f,1f,889,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<2;i++){
-			Sprite enemysprite15=BgspriteManager.AddSprite(bgBalls[i+11],1.5f,1.5f,889,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+11],1.5f,1.5f,889,128,127,128,Vector3.zero,false);
 		}
 		
 		for(byte i=0;i<4;i++){
-			Sprite enemysprite16=BgspriteManager.AddSprite(bgBalls[i+13],1.3f,1.3f,1016,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+13],1.3f,1.3f,1016,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<5;i++){
-			Sprite enemysprite17=BgspriteManager.AddSprite(bgBalls[i+17],1f,1f,1016,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+17],1f,1f,1016,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<5;i++){
-			Sprite enemysprite18=BgspriteManager.AddSprite(bgBalls[i+22],0.5f,0.5f,1016,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+22],0.5f,0.5f,1016,128,127,128,Vector3.zero,false);
 		}
 		
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite19=BgspriteManager.AddSprite(bgBalls[i+27],1.5f,1.5f,1016,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+27],1.5f,1.5f,1016,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite20=BgspriteManager.AddSprite(bgBalls[28],1.5f,1.5f,1143,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[28],1.5f,1.5f,1143,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite21=BgspriteManager.AddSprite(bgBalls[i+29],1.5f,1.5f,1270,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+29],1.5f,1.5f,1270,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite22=BgspriteManager.AddSprite(bgBalls[i+30],1f,1f,1270,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+30],1f,1f,1270,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite23=BgspriteManager.AddSprite(bgBalls[31],1.5f,1.5f,1397,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[31],1.5f,1.5f,1397,128,127,128,Vector3.zero,false);
 		}
 		
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite24=BgspriteManager.AddSprite(bgBalls[i+32],1f,1f,1524,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+32],1f,1f,1524,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite25=BgspriteManager.AddSprite(bgBalls[i+33],0.5f,0.5f,1524,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+33],0.5f,0.5f,1524,128,127,128,Vector3.zero,false);
 		}
 		
 		for(byte i=0;i<6;i++){
-			Sprite enemysprite26=BgspriteManager.AddSprite(bgBalls[i+34],1f,1f,1651,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+34],1f,1f,1651,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<2;i++){
-			Sprite enemysprite27=BgspriteManager.AddSprite(bgBalls[i+40],0.7f,0.7f,1651,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+40],0.7f,0.7f,1651,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite28=BgspriteManager.AddSprite(bgBalls[i+42],1.5f,1.5f,1651,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+42],1.5f,1.5f,1651,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<3;i++){
-			Sprite enemysprite29=BgspriteManager.AddSprite(bgBalls[i+43],1.2f,1.2f,1651,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+43],1.2f,1.2f,1651,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite30=BgspriteManager.AddSprite(bgBalls[i+46],1f,1f,1651,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+46],1f,1f,1651,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite31=BgspriteManager.AddSprite(bgBalls[i+47],0.6f,0.6f,1651,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+47],0.6f,0.6f,1651,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite32=BgspriteManager.AddSprite(bgBalls[i+48],0.5f,0.5f,1651,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+48],0.5f,0.5f,1651,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<2;i++){
-			Sprite enemysprite33=BgspriteManager.AddSprite(bgBalls[i+49],1f,1f,1778,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+49],1f,1f,1778,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
 			// 15 * 127 = 1905, the last cell used in row 128. The next entry wraps to x 0 of row
 			// 256.
-			Sprite enemysprite34=BgspriteManager.AddSprite(bgBalls[i+51],1.5f,1.5f,15*127+i*127,128,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+51],1.5f,1.5f,15*127+i*127,128,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite35=BgspriteManager.AddSprite(bgBalls[i+52],1f,1f,0*127+i*127,256,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+52],1f,1f,0*127+i*127,256,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite36=BgspriteManager.AddSprite(bgBalls[i+53],1.5f,1.5f,1*127,256,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+53],1.5f,1.5f,1*127,256,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<3;i++){
-			Sprite enemysprite37=BgspriteManager.AddSprite(bgBalls[i+54],1.5f,1.5f,2*127,256,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+54],1.5f,1.5f,2*127,256,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<2;i++){
-			Sprite enemysprite38=BgspriteManager.AddSprite(bgBalls[i+57],1.5f,1.5f,3*127,256,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+57],1.5f,1.5f,3*127,256,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite39=BgspriteManager.AddSprite(bgBalls[i+59],2f,2f,(4+i)*127,256,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+59],2f,2f,(4+i)*127,256,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<1;i++){
-			Sprite enemysprite40=BgspriteManager.AddSprite(bgBalls[i+60],2f,2f,635,256,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+60],2f,2f,635,256,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<2;i++){
-			Sprite enemysprite41=BgspriteManager.AddSprite(bgBalls[i+61],1.5f,1.5f,762,256,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+61],1.5f,1.5f,762,256,127,128,Vector3.zero,false);
 		}
 		for(byte i=0;i<2;i++){
-			Sprite enemysprite42=BgspriteManager.AddSprite(bgBalls[i+63],1.5f,1.5f,889,256,127,128,Vector3.zero,false);
+			BgspriteManager.AddSprite(bgBalls[i+63],1.5f,1.5f,889,256,127,128,Vector3.zero,false);
 		}
 	}
 	
