@@ -118,9 +118,9 @@ public class TestingModule : MonoBehaviour {
 			mainmenujay mScript = (mainmenujay)GetComponent("mainmenujay");
 			mScript.enabled = true;
 			
-			 TestingModule mainmenu = (TestingModule)GetComponent("TestingModule");
+			 TestingModule testingModule = (TestingModule)GetComponent("TestingModule");
 			
-			mainmenu.enabled = false;
+			testingModule.enabled = false;
 		}
 		
 		
