@@ -45,20 +45,20 @@ public class gamecomplete : MonoBehaviour {
 			// Entry Level is the next level, Level+1, so Level < 50 keeps it within the 50 entries
 			// of unlock3rows. Writing 0 here and then saving the whole array under "3rows" keeps the
 			// stored array and the in-memory array in step.
-			selectionscript.unlock3rows[(int)bolt1.Level] = 0;
+			selectionscript.unlock3rows[bolt1.Level] = 0;
 			PlayerPrefsX.SetIntArray("3rows", selectionscript.unlock3rows);
 		}
 		else if(mainmenujay.rowsno == 4 && bolt1.Level < 50)
 		{
 			
-			selectionscript.unlock4rows[(int)bolt1.Level] = 0;
+			selectionscript.unlock4rows[bolt1.Level] = 0;
 			PlayerPrefsX.SetIntArray("4rows", selectionscript.unlock4rows);
 		}
 		
 		else if(mainmenujay.rowsno == 5 && bolt1.Level < 50)
 		{
 			
-			selectionscript.unlock5rows[(int)bolt1.Level] = 0;
+			selectionscript.unlock5rows[bolt1.Level] = 0;
 			PlayerPrefsX.SetIntArray("5rows", selectionscript.unlock5rows);
 		}
 		// Runs before any prompt GUI is drawn, so showPrompts may already be moved to 4 when OnGUI

@@ -79,7 +79,7 @@ public class mainmenujay : MonoBehaviour
 
     void Start()
     {
-        musicon = 1; sfxon = (byte)1; tutscreen = 0;
+        musicon = 1; sfxon = 1; tutscreen = 0;
         smallbutton = Resources.Load("Prompts/Button_S") as Texture;
         //email popup
 
@@ -404,20 +404,20 @@ public class mainmenujay : MonoBehaviour
                   {
                       isbackActive = true;
                       isInMode = false;
-                      screenno = (byte)1;
-                      screenno1 = (byte)5;
+                      screenno = 1;
+                      screenno1 = 5;
 
                   }
                   else if (isZen == true)
                   {
                       isbackActive = true;
-                      screenno = (byte)2;
-                      screenno1 = (byte)5;
+                      screenno = 2;
+                      screenno1 = 5;
                   }
                   else if (rowsno < 3)
                   {
                       exitprompt = true;
-                      screenno1 = (byte)5;
+                      screenno1 = 5;
 
 
                   }
@@ -428,21 +428,21 @@ public class mainmenujay : MonoBehaviour
                   if (rowsno >= 3)
                   {
                       isInMode = false;
-                      screenno = (byte)6;
+                      screenno = 6;
                       survivalclick = false;
                       rowsno = 0;
 
                       musicscreen = false;
                       iszenheader = true;
                       isZen = true;
-                      screenno1 = (byte)5;
+                      screenno1 = 5;
                       musicscreenfalse = false;
                   }
                   else
                       if (survivalclick == true)
                       {
-                          screenno1 = (byte)8;
-                          screenno = (byte)6;
+                          screenno1 = 8;
+                          screenno = 6;
                           survivalclick = false;
                           isInMode = true;
                           musicscreen = false;
@@ -450,7 +450,7 @@ public class mainmenujay : MonoBehaviour
                       }
                       else
                       {
-                          screenno1 = (byte)5;
+                          screenno1 = 5;
                           buttonscreen = 0;
                           musicscreen = false;
 
@@ -473,7 +473,7 @@ public class mainmenujay : MonoBehaviour
               script2.enabled = true;
               Debug.Log("2");
           }
-          if (escapecounter > (byte)0)
+          if (escapecounter > 0)
               escapecounter = 0;
 
 
@@ -512,7 +512,7 @@ public class mainmenujay : MonoBehaviour
           GUI.DrawTexture(new Rect(0, 460f / 800f * Screen.height, Screen.width, 108.5f / 800f * Screen.height), loadImages.line[counter]);
           GUI.DrawTexture(new Rect(0, 610f / 800f * Screen.height, Screen.width, 108.5f / 800f * Screen.height), loadImages.line[counter]);
 
-          if (musicon == (byte)1)
+          if (musicon == 1)
           {
               if (GUI.Button(new Rect(120f / 480f * Screen.width, 160f / 800f * Screen.height, 248f / 480f * Screen.width, 106.5f / 800f * Screen.height), "", menuSkin.customStyles[23]))
               {
@@ -531,7 +531,7 @@ public class mainmenujay : MonoBehaviour
               }
           }
 
-          if (sfxon == (byte)1)
+          if (sfxon == 1)
           {
               if (GUI.Button(new Rect(120f / 480f * Screen.width, 310f / 800f * Screen.height, 248f / 480f * Screen.width, 106.5f / 800f * Screen.height), "", menuSkin.customStyles[25]))
               {
@@ -549,13 +549,13 @@ public class mainmenujay : MonoBehaviour
                   PlayerPrefs.SetInt("SfxPrefab", sfxon);
               }
           }
-          if (singletouchdetection == (byte)0)
+          if (singletouchdetection == 0)
           {
               GUI.Button(new Rect(120f / 480f * Screen.width, 460f / 800f * Screen.height, 248f / 480f * Screen.width, 106.5f / 800f * Screen.height), "", menuSkin.customStyles[29]);
               if (GUI.Button(new Rect(120f / 480f * Screen.width, 610f / 800f * Screen.height, 248f / 480f * Screen.width, 106.5f / 800f * Screen.height), "", menuSkin.customStyles[28]))
               {
                   SoundController.SoundChange = false;
-                  singletouchdetection = (byte)1;
+                  singletouchdetection = 1;
                   PlayerPrefs.SetInt("TouchState", singletouchdetection);
               }
           }
@@ -564,7 +564,7 @@ public class mainmenujay : MonoBehaviour
               if (GUI.Button(new Rect(120f / 480f * Screen.width, 460f / 800f * Screen.height, 248f / 480f * Screen.width, 106.5f / 800f * Screen.height), "", menuSkin.customStyles[27]))
               {
                   SoundController.SoundChange = false;
-                  singletouchdetection = (byte)0;
+                  singletouchdetection = 0;
                   PlayerPrefs.SetInt("TouchState", singletouchdetection);
               }
               GUI.Button(new Rect(120f / 480f * Screen.width, 610f / 800f * Screen.height, 248f / 480f * Screen.width, 106.5f / 800f * Screen.height), "", menuSkin.customStyles[30]);
@@ -577,7 +577,7 @@ public class mainmenujay : MonoBehaviour
           }
 
 
-          if (counter < (byte)2)
+          if (counter < 2)
               counter++;
           else
               counter = 0;
@@ -630,23 +630,23 @@ public class mainmenujay : MonoBehaviour
           GUI.DrawTexture(new Rect(0f, 390f / 800f * Screen.height, Screen.width, 108.5f / 800f * Screen.height), loadImages.line[counter]);
           GUI.DrawTexture(new Rect(30f / 480f * Screen.width, 170f / 800f * Screen.height, 423f / 480f * Screen.width, 475.625f / 800f * Screen.height), loadImages.musicbox);
 
-          if (screenno != (byte)5)
+          if (screenno != 5)
 
               if (GUI.Button(new Rect(10f / 480f * Screen.width, 20f / 800f * Screen.height, 67.8f / 480f * Screen.width, 70f / 800f * Screen.height), "", menuSkin.customStyles[8]))
               {
-                  buttonscreen = (byte)0;
+                  buttonscreen = 0;
                   SoundController.SoundChange = false;
                   musicscreen = false;
                   showmusic = false;
 
               }
 
-          if (musicseen != (byte)1)
+          if (musicseen != 1)
           {
 
               if (GUI.Button(new Rect(70f / 480f * Screen.width, 350f / 800f * Screen.height, 348f / 480f * Screen.width, 71.875f / 800f * Screen.height), "", menuSkin.customStyles[40]))
               {
-                  musicseen = (byte)1;
+                  musicseen = 1;
                   SoundController.SoundChange = false;
               }
 
@@ -660,12 +660,12 @@ public class mainmenujay : MonoBehaviour
           GUI.Label(florredrect, "Florred");
 
 
-          if (musicseen != (byte)2)
+          if (musicseen != 2)
           {
 
               if (GUI.Button(new Rect(70f / 480f * Screen.width, 420f / 800f * Screen.height, 348f / 480f * Screen.width, 71.875f / 800f * Screen.height), "", menuSkin.customStyles[40]))
               {
-                  musicseen = (byte)2;
+                  musicseen = 2;
                   SoundController.SoundChange = false;
               }
           }
@@ -678,12 +678,12 @@ public class mainmenujay : MonoBehaviour
           GUI.Label(journeyrect, "Journey in stars");
 
 
-          if (musicseen != (byte)3)
+          if (musicseen != 3)
           {
 
               if (GUI.Button(new Rect(70f / 480f * Screen.width, 490f / 800f * Screen.height, 348f / 480f * Screen.width, 71.875f / 800f * Screen.height), "", menuSkin.customStyles[40]))
               {
-                  musicseen = (byte)3;
+                  musicseen = 3;
                   SoundController.SoundChange = false;
               }
           }
@@ -695,12 +695,12 @@ public class mainmenujay : MonoBehaviour
 
           GUI.Label(alignrect, "Align");
 
-          if (musicseen != (byte)4)
+          if (musicseen != 4)
           {
 
               if (GUI.Button(new Rect(70f / 480f * Screen.width, 560f / 800f * Screen.height, 348f / 480f * Screen.width, 71.875f / 800f * Screen.height), "", menuSkin.customStyles[40]))
               {
-                  musicseen = (byte)4;
+                  musicseen = 4;
                   SoundController.SoundChange = false;
               }
           }
@@ -715,7 +715,7 @@ public class mainmenujay : MonoBehaviour
 
           GUI.Label(Theoryrect, "Theory");
 
-          if (Input.GetMouseButtonUp(0) && fullscreenrect.Contains(Event.current.mousePosition) && !musicrect.Contains(Event.current.mousePosition) && screenno == (byte)5)
+          if (Input.GetMouseButtonUp(0) && fullscreenrect.Contains(Event.current.mousePosition) && !musicrect.Contains(Event.current.mousePosition) && screenno == 5)
           {
               {
 
@@ -1188,7 +1188,7 @@ public class mainmenujay : MonoBehaviour
                   isZen = true;
                   isInMode = false;
                   tutscreen = 2;
-                  screenno = (byte)3;
+                  screenno = 3;
                   broadcast_counter();
                   FullAds_NavigationCounter();
               }
@@ -1268,15 +1268,15 @@ public class mainmenujay : MonoBehaviour
                   loading = true;
           }
 
-          if (screenno == (byte)5 && loading == false)
+          if (screenno == 5 && loading == false)
           {
               tapcounter++;
 
-              if (tapcounter > (byte)30)
+              if (tapcounter > 30)
               {
                   GUI.DrawTexture(new Rect(94f / 480f * Screen.width, 705f / 800f * Screen.height, 300f / 480f * Screen.width, 35f / 800f * Screen.height), taptostart);
               }
-              if (tapcounter > (byte)100)
+              if (tapcounter > 100)
               {
 
                   tapcounter = 0;
@@ -1292,7 +1292,7 @@ public class mainmenujay : MonoBehaviour
 
 
 
-          if (counter < (byte)2)
+          if (counter < 2)
               counter++;
           else
               counter = 0;
@@ -1492,7 +1492,7 @@ public class mainmenujay : MonoBehaviour
                   {
 
 
-                      if (screenno == (byte)1)
+                      if (screenno == 1)
                       {
                           xglow[2] = Mathf.MoveTowards(xglow[2], Screen.width + Screen.width * 95f / 480f, 2500f * Time.deltaTime);
                           yglow[2] = Mathf.MoveTowards(yglow[2], Screen.height * 340f / 800f, 2500f * Time.deltaTime);
@@ -1533,7 +1533,7 @@ public class mainmenujay : MonoBehaviour
 
                       }
                       else
-                          if (screenno == (byte)2)
+                          if (screenno == 2)
                           {
 
 
@@ -1649,7 +1649,7 @@ public class mainmenujay : MonoBehaviour
 
                               tempx = 0f;
                               tempx2 = 0f;
-                              if (screenno == (byte)3)
+                              if (screenno == 3)
                               {
                                   xglow[3] = Mathf.MoveTowards(xglow[3], -Screen.width + Screen.width * 80f / 480f, 2500f * Time.deltaTime);
                                   yglow[3] = Mathf.MoveTowards(yglow[3], Screen.height * 495f / 800f, 2500f * Time.deltaTime);
@@ -1779,7 +1779,7 @@ public class mainmenujay : MonoBehaviour
 
                           }
                           else
-                              if (rowsno == (byte)3)
+                              if (rowsno == 3)
                               {
                                   xglow[4] = Mathf.MoveTowards(xglow[4], -Screen.width + Screen.width * 105f / 480f, 2500f * Time.deltaTime);
                                   yglow[4] = Mathf.MoveTowards(yglow[4], Screen.height * 290f / 800f, 2500f * Time.deltaTime);
@@ -1825,7 +1825,7 @@ public class mainmenujay : MonoBehaviour
                                   iszenheader = false;
                               }
                               else
-                                  if (rowsno == (byte)4)
+                                  if (rowsno == 4)
                                   {
                                       xglow[4] = Mathf.MoveTowards(xglow[4], -Screen.width + Screen.width * 105f / 480f, 2500f * Time.deltaTime);
                                       yglow[4] = Mathf.MoveTowards(yglow[4], Screen.height * 290f / 800f, 2500f * Time.deltaTime);
@@ -1871,7 +1871,7 @@ public class mainmenujay : MonoBehaviour
                                       iszenheader = false;
                                   }
                                   else
-                                      if (rowsno == (byte)5)
+                                      if (rowsno == 5)
                                       {
                                           xglow[4] = Mathf.MoveTowards(xglow[4], -Screen.width + Screen.width * 105f / 480f, 2500f * Time.deltaTime);
                                           yglow[4] = Mathf.MoveTowards(yglow[4], Screen.height * 290f / 800f, 2500f * Time.deltaTime);
