@@ -90,8 +90,8 @@ public class gamecomplete : MonoBehaviour {
 	}
 	void Update()
 	{
-		// The scene change waits until Update. The next-level button only sets this flag inside
-		// OnGUI, and the flag is cleared first so the load is requested once.
+		// bolt1 creates this screen with new and calls only Start and OnGUI, so this Update does
+		// not run there; bolt1 makes the same check on isHold2 and loads "Line" itself.
 		if(isHold2)
 		{
 			isHold2 = false;

@@ -88,8 +88,8 @@ public class gameover1 : MonoBehaviour {
 			SoundController.SoundChange = false;
 
 			quickplay.wave =0;
-			// This screen has no Update logic acting on isHold1, so pressing retry here only sets
-			// the flag.
+			// quickplay, which draws this screen, checks isHold1 in its Update, clears it and
+			// reloads "Line 2". The tutorial does not read it.
 			isHold1=true;
 			wait_timer_counter();       
             FullAds_LevelCounter();

@@ -89,7 +89,7 @@ public class gameoverscript : MonoBehaviour {
 			SoundController.SoundChange = false;
 			
 			bolt1.wave =0;
-			// No Update logic in this class acts on isHold1, so pressing retry only sets the flag.
+			// bolt1, which draws this screen, checks isHold1 in its Update, clears it and reloads "Line".
 			isHold1=true;
 			wait_timer_counter();       
             FullAds_LevelCounter();

@@ -159,8 +159,8 @@ public class selectionscript : MonoBehaviour
 		
 		
 		// Page m starts at 1+12m, so pages begin at levels 1, 13, 25, 37 and 49. Row k adds 3k.
-		// Page 4 fills only row 0 with 49 and 50. Its other cells hold 58 to 60 and beyond, and
-		// these are never read.
+		// Page 4 uses only row 0, for 49 and 50. Its other cells hold 51 to 60, and these are
+		// never read.
 		for(byte m=0;m<5;m++)
 		{
 			for(byte k=0;k<4;k++)
