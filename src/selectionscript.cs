@@ -609,8 +609,8 @@ public class selectionscript : MonoBehaviour
 				{
 					GUI.color=Color.red;
 				}
-				// The label is shifted less as the number gets wider, so one, two and two-digit
-				// numbers of 20 and up stay centred. The bands end at 50.
+				// The label is shifted less as the number gets wider, so numbers below 10, from 10
+				// to 19 and from 20 up stay centred. The bands end at 50.
 				if(labelcounter[m,k]<10)
 				{
 					GUI.Label(new Rect(xbutton[0]+40,ybutton[0]+Screen.height*20f/800,Screen.height*226f/1280,Screen.height*147f/1280),labelcounter[m,k].ToString());
