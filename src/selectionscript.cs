@@ -159,8 +159,8 @@ public class selectionscript : MonoBehaviour
 		
 		
 		// Page m starts at 1+12m, so pages begin at levels 1, 13, 25, 37 and 49. Row k adds 3k.
-		// Page 4 fills only row 0 with 49 and 50. Its other cells hold 58 to 60 and beyond, and
-		// these are never read.
+		// Page 4 uses only row 0, for 49 and 50. Its other cells hold 51 to 60, and these are
+		// never read.
 		for(byte m=0;m<5;m++)
 		{
 			for(byte k=0;k<4;k++)
@@ -609,8 +609,8 @@ public class selectionscript : MonoBehaviour
 				{
 					GUI.color=Color.red;
 				}
-				// The label is shifted less as the number gets wider, so one, two and two-digit
-				// numbers of 20 and up stay centred. The bands end at 50.
+				// The label is shifted less as the number gets wider, so numbers below 10, from 10
+				// to 19 and from 20 up stay centred. The bands end at 50.
 				if(labelcounter[m,k]<10)
 				{
 					GUI.Label(new Rect(xbutton[0]+40,ybutton[0]+Screen.height*20f/800,Screen.height*226f/1280,Screen.height*147f/1280),labelcounter[m,k].ToString());
