@@ -768,18 +768,18 @@ public class tutorialscript : MonoBehaviour
     {
         if (Input.touchCount > 1)
         {
-            Ray one = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
-            Ray two = Camera.main.ScreenPointToRay(Input.GetTouch(1).position);
+            Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+            Ray ray1 = Camera.main.ScreenPointToRay(Input.GetTouch(1).position);
             if (startanimation == true)
             {
                 // Once the countdown has started, the thumb sprites follow the two fingers.
-                spriteMan.sprites[11].client.transform.position = new Vector3(one.origin.x, one.origin.y, 0);
-                spriteMan.sprites[12].client.transform.position = new Vector3(two.origin.x, two.origin.y, 0);
+                spriteMan.sprites[11].client.transform.position = new Vector3(ray.origin.x, ray.origin.y, 0);
+                spriteMan.sprites[12].client.transform.position = new Vector3(ray1.origin.x, ray1.origin.y, 0);
             }
             RaycastHit hit, hit1;
             // Rays that hit nothing leave the current state unchanged. Only hitting the wrong
             // colliders triggers the reset branch.
-            if (Physics.Raycast(one, out hit,100) && Physics.Raycast(two, out hit1,100))
+            if (Physics.Raycast(ray, out hit,100) && Physics.Raycast(ray1, out hit1,100))
             {
                 if ((hit.collider.tag == "thumb1" && hit1.collider.tag == "thumb2") || (hit.collider.tag == "thumb2" && hit1.collider.tag == "thumb1"))
                 {
