@@ -1014,7 +1014,7 @@ public class tutorialscript : MonoBehaviour
                     // keeps its colour at normal size.
                     if(spriteMan.sprites[i].colorvalue==0&&doublecolor1value==true)
 					{
-                        UnityEngine.Debug.Log("0");
+                        Debug.Log("0");
 						spriteMan.sprites[i].colorvalue = 5;
                         spriteMan.sprites[i].SetSizeXY(3.8f, 3.8f);
                         spriteMan.sprites[i].findfreeposition(rows);
@@ -1026,7 +1026,7 @@ public class tutorialscript : MonoBehaviour
 					}
 					else if(spriteMan.sprites[i].colorvalue==1&&doublecolor2value==true)
 					{
-                        UnityEngine.Debug.Log("1");
+                        Debug.Log("1");
 						spriteMan.sprites[i].SetSizeXY(3.8f, 3.8f);
 						spriteMan.sprites[i].colorvalue = 6;
                         spriteMan.sprites[i].findfreeposition(rows);
@@ -1034,7 +1034,7 @@ public class tutorialscript : MonoBehaviour
 					else if(spriteMan.sprites[i].colorvalue==1&&doublecolor2value==false)
 					{
 						spriteMan.sprites[i].SetSizeXY(2.8f, 2.8f);
-						UnityEngine.Debug.Log("1");
+						Debug.Log("1");
 						spriteMan.sprites[i].findfreeposition(rows);
 					}
 					else if(spriteMan.sprites[i].colorvalue==2&&doublecolor3value==true)
@@ -1748,7 +1748,7 @@ public class tutorialscript : MonoBehaviour
 		
 		else if((s1.colorvalue == 2 || s1.colorvalue == 7) && mainmenujay.singletouchdetection != 1)
         {
-            UnityEngine.MonoBehaviour.print("here1");
+            print("here1");
             spriteMan.sprites[11].thumbanimation(3);
 			spriteMan.sprites[12].thumbanimation(3);
 			pinkanimationcounter = (byte)(pinkanimationcounter + 1);
@@ -1827,7 +1827,7 @@ public class tutorialscript : MonoBehaviour
         }
 		else if((s1.colorvalue == 2 || s1.colorvalue == 7) && mainmenujay.singletouchdetection == 1)
         {
-            UnityEngine.MonoBehaviour.print("here1");
+            print("here1");
             if (s1.tag == 0)
             {
                 spriteMan.sprites[11].thumbanimation(3);
