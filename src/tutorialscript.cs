@@ -4161,7 +4161,7 @@ public class tutorialscript : MonoBehaviour
 		round=false;
 		updatex = -Screen.width;
 		size = 200;
-		// startseen is true here, so the thumb countdown runs again on the next load.
+		// startseen belongs to this instance, which is going; the next load starts it false.
 		startseen = true;
 		xrot = 90;
 		yrot = 180;
