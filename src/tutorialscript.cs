@@ -768,18 +768,18 @@ public class tutorialscript : MonoBehaviour
     {
         if (Input.touchCount > 1)
         {
-            Ray one = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
-            Ray two = Camera.main.ScreenPointToRay(Input.GetTouch(1).position);
+            Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+            Ray ray1 = Camera.main.ScreenPointToRay(Input.GetTouch(1).position);
             if (startanimation == true)
             {
                 // Once the countdown has started, the thumb sprites follow the two fingers.
-                spriteMan.sprites[11].client.transform.position = new Vector3(one.origin.x, one.origin.y, 0);
-                spriteMan.sprites[12].client.transform.position = new Vector3(two.origin.x, two.origin.y, 0);
+                spriteMan.sprites[11].client.transform.position = new Vector3(ray.origin.x, ray.origin.y, 0);
+                spriteMan.sprites[12].client.transform.position = new Vector3(ray1.origin.x, ray1.origin.y, 0);
             }
             RaycastHit hit, hit1;
             // Rays that hit nothing leave the current state unchanged. Only hitting the wrong
             // colliders triggers the reset branch.
-            if (Physics.Raycast(one, out hit,100) && Physics.Raycast(two, out hit1,100))
+            if (Physics.Raycast(ray, out hit,100) && Physics.Raycast(ray1, out hit1,100))
             {
                 if ((hit.collider.tag == "thumb1" && hit1.collider.tag == "thumb2") || (hit.collider.tag == "thumb2" && hit1.collider.tag == "thumb1"))
                 {
@@ -1014,7 +1014,7 @@ public class tutorialscript : MonoBehaviour
                     // keeps its colour at normal size.
                     if(spriteMan.sprites[i].colorvalue==0&&doublecolor1value==true)
 					{
-                        UnityEngine.Debug.Log("0");
+                        Debug.Log("0");
 						spriteMan.sprites[i].colorvalue = 5;
                         spriteMan.sprites[i].SetSizeXY(3.8f, 3.8f);
                         spriteMan.sprites[i].findfreeposition(rows);
@@ -1026,7 +1026,7 @@ public class tutorialscript : MonoBehaviour
 					}
 					else if(spriteMan.sprites[i].colorvalue==1&&doublecolor2value==true)
 					{
-                        UnityEngine.Debug.Log("1");
+                        Debug.Log("1");
 						spriteMan.sprites[i].SetSizeXY(3.8f, 3.8f);
 						spriteMan.sprites[i].colorvalue = 6;
                         spriteMan.sprites[i].findfreeposition(rows);
@@ -1034,7 +1034,7 @@ public class tutorialscript : MonoBehaviour
 					else if(spriteMan.sprites[i].colorvalue==1&&doublecolor2value==false)
 					{
 						spriteMan.sprites[i].SetSizeXY(2.8f, 2.8f);
-						UnityEngine.Debug.Log("1");
+						Debug.Log("1");
 						spriteMan.sprites[i].findfreeposition(rows);
 					}
 					else if(spriteMan.sprites[i].colorvalue==2&&doublecolor3value==true)
@@ -1748,7 +1748,7 @@ public class tutorialscript : MonoBehaviour
 		
 		else if((s1.colorvalue == 2 || s1.colorvalue == 7) && mainmenujay.singletouchdetection != 1)
         {
-            UnityEngine.MonoBehaviour.print("here1");
+            print("here1");
             spriteMan.sprites[11].thumbanimation(3);
 			spriteMan.sprites[12].thumbanimation(3);
 			pinkanimationcounter = (byte)(pinkanimationcounter + 1);
@@ -1827,7 +1827,7 @@ public class tutorialscript : MonoBehaviour
         }
 		else if((s1.colorvalue == 2 || s1.colorvalue == 7) && mainmenujay.singletouchdetection == 1)
         {
-            UnityEngine.MonoBehaviour.print("here1");
+            print("here1");
             if (s1.tag == 0)
             {
                 spriteMan.sprites[11].thumbanimation(3);
@@ -4161,7 +4161,7 @@ public class tutorialscript : MonoBehaviour
 		round=false;
 		updatex = -Screen.width;
 		size = 200;
-		// startseen is true here, so the thumb countdown runs again on the next load.
+		// startseen belongs to this instance, which is going; the next load starts it false.
 		startseen = true;
 		xrot = 90;
 		yrot = 180;
