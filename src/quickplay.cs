@@ -299,27 +299,27 @@ public partial class quickplay : MonoBehaviour {
 		updatex = -Screen.width;
 		// This count sizes both coordinate arrays. Valid ball indices are 0 to 64, and
 		// initializeBgBallsPosition writes every one of them.
-		noofBalls = (byte)65;
+		noofBalls = 65;
 		
 		// These per-group flags start at 0, 1 or 2. The value decides each group's first step in
 		// bgBallsAnimation, so changing one changes how that group's motion begins.
-		isForward_1 = (byte)0;
-		isForward_2 = (byte)2;
-		isForward_3 = (byte)2;
-		isForward_4 = (byte)2;
-		isForward_5 = (byte)2;
-		isForward_6 = (byte)2;
-		isForward_7 = (byte)2;
-		isForward_8 = (byte)0;
-		isForward_9 = (byte)1;
-		isForwars_10 = (byte)0;
-		isForward_11 = (byte)1;
+		isForward_1 = 0;
+		isForward_2 = 2;
+		isForward_3 = 2;
+		isForward_4 = 2;
+		isForward_5 = 2;
+		isForward_6 = 2;
+		isForward_7 = 2;
+		isForward_8 = 0;
+		isForward_9 = 1;
+		isForwars_10 = 0;
+		isForward_11 = 1;
 		
 		// Combo state starts cleared, so no combo motion runs until gameplay sets it.
-		isCombo = (byte)0;
-		isComboForward = (byte)0;
-		comboCounter = (byte)0;
-		counter = (byte)0;
+		isCombo = 0;
+		isComboForward = 0;
+		comboCounter = 0;
+		counter = 0;
 		
 		// Both arrays must be allocated before initializeBgBallsPosition runs. Calling it first
 		// would throw a NullReferenceException on the first write.

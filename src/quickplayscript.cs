@@ -480,16 +480,16 @@ public partial class quickplay : MonoBehaviour {
         enemyupsvalue = new byte[2] {14, 15};
         // These loops only end if colorindex holds enough distinct values. color3 needs at least
         // three, and color5 needs four.
-        color1 = colorindex[Random.Range(0, (int)colorindex.Length)];
-        color2 = colorindex[Random.Range(0, (int)colorindex.Length)];
+        color1 = colorindex[Random.Range(0, colorindex.Length)];
+        color2 = colorindex[Random.Range(0, colorindex.Length)];
         while(color1==color2)
         {
-            color2 = colorindex[Random.Range(0, (int)colorindex.Length)];
+            color2 = colorindex[Random.Range(0, colorindex.Length)];
         }
-        color3 = colorindex[Random.Range(0, (int)colorindex.Length)];
+        color3 = colorindex[Random.Range(0, colorindex.Length)];
         while(color1==color3 || color2==color3)
         {
-            color3 = colorindex[Random.Range(0, (int)colorindex.Length)];
+            color3 = colorindex[Random.Range(0, colorindex.Length)];
         }
         // color2 becomes 2 (pink); whichever of color1 and color3 drew 2 takes color2's value.
         if(color1==2)
@@ -501,12 +501,12 @@ public partial class quickplay : MonoBehaviour {
             color3 = color2;
         }
         color2 = 2;
-        color5 = colorindex[Random.Range(0, (int)colorindex.Length)];
+        color5 = colorindex[Random.Range(0, colorindex.Length)];
         while(color1==color5 || color2==color5 || color3==color5)
         {
-            color5 = colorindex[Random.Range(0, (int)colorindex.Length)];
+            color5 = colorindex[Random.Range(0, colorindex.Length)];
         }
-        color4 = colorindex[Random.Range(0, (int)colorindex.Length)];
+        color4 = colorindex[Random.Range(0, colorindex.Length)];
         // Sprites 6 to 10 all take color2, whatever value color2 holds at this point.
         spriteMan.sprites[6].colorvalue = color2;
         spriteMan.sprites[7].colorvalue = color2;
