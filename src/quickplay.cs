@@ -184,7 +184,7 @@ public partial class quickplay : MonoBehaviour {
 	byte isForward_7;
 	byte isForward_8;
 	byte isForward_9;
-	byte isForwars_10;
+	byte isForward_10;
 	byte isForward_11;
 	byte counter;
 	
@@ -312,7 +312,7 @@ public partial class quickplay : MonoBehaviour {
 		isForward_7 = 2;
 		isForward_8 = 0;
 		isForward_9 = 1;
-		isForwars_10 = 0;
+		isForward_10 = 0;
 		isForward_11 = 1;
 		
 		// Combo state starts cleared, so no combo motion runs until gameplay sets it.

@@ -134,9 +134,7 @@ public partial class quickplay : MonoBehaviour {
                 isForward_9 = 1;
             }
         }
-        // The flag here is spelled isForwars_10, and it must stay matched to the field of that
-        // name.
-        if (isForwars_10 == 0)
+        if (isForward_10 == 0)
         {
 
             xBalls[30] = Mathf.MoveTowards(xBalls[30], 1.3F, xSpeed * Time.deltaTime);
@@ -144,7 +142,7 @@ public partial class quickplay : MonoBehaviour {
             
             if (xBalls[30] >= -1F)
             {
-                isForwars_10 = 1;
+                isForward_10 = 1;
             }
         }
         else
@@ -153,7 +151,7 @@ public partial class quickplay : MonoBehaviour {
            
             if (xBalls[30] <= -3F)
             {
-                isForwars_10 = 0;
+                isForward_10 = 0;
             }
         }
         if (isForward_11 == 1)
