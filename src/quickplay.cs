@@ -326,8 +326,8 @@ public partial class quickplay : MonoBehaviour {
 		xBalls = new float[noofBalls];
 		yBalls = new float[noofBalls];
 		
-		// Both speeds are in world units per step of the animation, so xComboSpeed (10) moves 20
-		// times as far per step as xSpeed (0.5).
+		// Both speeds are in world units per second (bgBallsAnimation scales them by deltaTime), so
+		// xComboSpeed (10) moves 20 times as far per frame as xSpeed (0.5).
 		xSpeed = 0.5f;
 		xComboSpeed = 10f;
 		// This is called once here. Later frames only change the arrays through bgBallsAnimation,
