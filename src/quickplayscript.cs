@@ -134,9 +134,7 @@ public partial class quickplay : MonoBehaviour {
                 isForward_9 = 1;
             }
         }
-        // The flag here is spelled isForwars_10, and it must stay matched to the field of that
-        // name.
-        if (isForwars_10 == 0)
+        if (isForward_10 == 0)
         {
 
             xBalls[30] = Mathf.MoveTowards(xBalls[30], 1.3F, xSpeed * Time.deltaTime);
@@ -144,7 +142,7 @@ public partial class quickplay : MonoBehaviour {
             
             if (xBalls[30] >= -1F)
             {
-                isForwars_10 = 1;
+                isForward_10 = 1;
             }
         }
         else
@@ -153,7 +151,7 @@ public partial class quickplay : MonoBehaviour {
            
             if (xBalls[30] <= -3F)
             {
-                isForwars_10 = 0;
+                isForward_10 = 0;
             }
         }
         if (isForward_11 == 1)
@@ -480,16 +478,16 @@ public partial class quickplay : MonoBehaviour {
         enemyupsvalue = new byte[2] {14, 15};
         // These loops only end if colorindex holds enough distinct values. color3 needs at least
         // three, and color5 needs four.
-        color1 = colorindex[Random.Range(0, (int)colorindex.Length)];
-        color2 = colorindex[Random.Range(0, (int)colorindex.Length)];
+        color1 = colorindex[Random.Range(0, colorindex.Length)];
+        color2 = colorindex[Random.Range(0, colorindex.Length)];
         while(color1==color2)
         {
-            color2 = colorindex[Random.Range(0, (int)colorindex.Length)];
+            color2 = colorindex[Random.Range(0, colorindex.Length)];
         }
-        color3 = colorindex[Random.Range(0, (int)colorindex.Length)];
+        color3 = colorindex[Random.Range(0, colorindex.Length)];
         while(color1==color3 || color2==color3)
         {
-            color3 = colorindex[Random.Range(0, (int)colorindex.Length)];
+            color3 = colorindex[Random.Range(0, colorindex.Length)];
         }
         // color2 becomes 2 (pink); whichever of color1 and color3 drew 2 takes color2's value.
         if(color1==2)
@@ -501,12 +499,12 @@ public partial class quickplay : MonoBehaviour {
             color3 = color2;
         }
         color2 = 2;
-        color5 = colorindex[Random.Range(0, (int)colorindex.Length)];
+        color5 = colorindex[Random.Range(0, colorindex.Length)];
         while(color1==color5 || color2==color5 || color3==color5)
         {
-            color5 = colorindex[Random.Range(0, (int)colorindex.Length)];
+            color5 = colorindex[Random.Range(0, colorindex.Length)];
         }
-        color4 = colorindex[Random.Range(0, (int)colorindex.Length)];
+        color4 = colorindex[Random.Range(0, colorindex.Length)];
         // Sprites 6 to 10 all take color2, whatever value color2 holds at this point.
         spriteMan.sprites[6].colorvalue = color2;
         spriteMan.sprites[7].colorvalue = color2;
