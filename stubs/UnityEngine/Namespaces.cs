@@ -1,5 +1,5 @@
-// Stand-in for the Unity namespaces that bolt1.7.cs imports without using any of their types;
-// each needs one type to exist.
+// Stand-in for the Unity namespaces that bolt1.LevelTargets.cs imports without using any of
+// their types; each needs one type to exist.
 namespace UnityEngine.UI { internal static class Placeholder { } }
 namespace UnityEngine.SocialPlatforms.Impl { internal static class Placeholder { } }
 namespace UnityEngine.SocialPlatforms.GameCenter { internal static class Placeholder { } }
