@@ -41,7 +41,7 @@ public partial class bolt1 : MonoBehaviour
         loadImages.loadgameplaybutton();
         if (!PlayerPrefs.HasKey("SoundPrefab"))
         {
-            PlayerPrefs.SetInt("SoundPrefab", (int)musicon);
+            PlayerPrefs.SetInt("SoundPrefab", musicon);
         }
         else
         {
@@ -50,7 +50,7 @@ public partial class bolt1 : MonoBehaviour
         // If the sfx key is missing, it is seeded from sfxon.
         if (!PlayerPrefs.HasKey("SfxPrefab"))
         {
-            PlayerPrefs.SetInt("SfxPrefab", (int)sfxon);
+            PlayerPrefs.SetInt("SfxPrefab", sfxon);
         }
         else
         {
