@@ -175,8 +175,8 @@ public partial class bolt1 : MonoBehaviour {
 			if(xBalls[49] <= -2.7f)isForward_7=0;
 		}
 		// The combo burst runs after the normal moves in the same frame. A ball therefore moves up
-		// to (xSpeed + xComboSpeed) * deltaTime per frame. For example, with xSpeed 1, xComboSpeed
-		// 4 and deltaTime 0.02, a ball can move up to 0.1 units in one frame.
+		// to (xSpeed + xComboSpeed) * deltaTime per frame. For example, with xSpeed 0.5, xComboSpeed
+		// 10 and deltaTime 1/30, a ball can move up to 0.35 units in one frame.
 		if(isCombo==1)
 		{
 			// A burst is three full cycles. comboCounter goes up once per completed leftward leg,

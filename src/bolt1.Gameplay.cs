@@ -145,7 +145,8 @@ public partial class bolt1 : MonoBehaviour
 		if(wavecounter > 140)
 		{
 			wave++;
-			// Chooses the weakest colour before managewave runs, so the new wave can use it.
+			// Chooses the colour with the most triples still needed before managewave runs, so the
+			// new wave can use it.
 			color4value ();
 			// A wave listed in waveposition sends both a power-up and an enemy bolt.
 			// enemywaveposition sends only an enemy bolt.
@@ -191,8 +192,8 @@ public partial class bolt1 : MonoBehaviour
 					spriteMan.sprites[s].megavalue = false;
 				}
 			}
-			// Wave numbers wrap back to 0 on reaching 99, so the wave lists only need entries
-			// below 99.
+			// Wave numbers wrap back to 0 on reaching 99, after the lists above are checked, so no
+			// list entry above 99 is ever matched.
 			if(wave >= 99)
 			{
 				wave = 0;

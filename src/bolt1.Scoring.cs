@@ -3,7 +3,7 @@ using UnityEngine;
 public partial class bolt1 : MonoBehaviour
 {
 	/// <summary>
-	/// Handles one tapped tile. s1 is the tapped tile and its colorvalue picks the branch. s2 is
+	/// Handles one blasted ball. s1 is that ball and its colorvalue picks the branch. s2 is
 	/// used for the thumb tag in the value-15 branch and for the score popup position. After the
 	/// colour branch it checks the meter, picks a sound, checks the level goals and shows combo
 	/// milestone banners.
@@ -48,7 +48,7 @@ public partial class bolt1 : MonoBehaviour
 		}
 		else if(s1.colorvalue == 15) {
 			
-			// A tag of 0 on s2 means the second thumb sprite is removed. In that case the first
+			// A tag of 0 on s2 means the enemy ball reached the first thumb. In that case the first
 			// thumb's sprite, index 11, is hidden and parked off screen.
 			if(s2.tag == 0) { // 2nd thumb is true
 				

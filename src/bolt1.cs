@@ -100,8 +100,8 @@ public partial class bolt1 : MonoBehaviour
     public static bool[] busy;
 
     /// <summary>
-    /// Fixed index values for the five background colours. They come after 0 to 24 and must not
-    /// collide with other indices stored in the same arrays.
+    /// Markers for the colour of the last triple, kept in combovalue and the per-thumb combo
+    /// values. They lie above the ball colour codes so that none of them matches a code.
     /// </summary>
     private byte blue = 25;
     private byte purple = 26;
@@ -145,7 +145,7 @@ public partial class bolt1 : MonoBehaviour
 
     public static int previouscombocount = 0;
     /// <summary>
-    /// Five speeds, one per background colour animation (color1 to color5 run 0 to 4).
+    /// Fall speeds for the balls; each respawn picks one of the five at random.
     /// </summary>
     float[] speed = { 0.1f, 0.25f, 0.16f, 0.29f, 0.19f };
 
@@ -155,8 +155,8 @@ public partial class bolt1 : MonoBehaviour
     bool runupdate = true;
 
     /// <summary>
-    /// Holds four entries and skips index 3. Any code that indexes it by colour must stay within 0
-    /// to 3.
+    /// The four colour codes that Start draws color2 to color5 from. Code 3 is left out, so no ball
+    /// of that colour is dealt.
     /// </summary>
     byte[] colorindex = { 0, 1, 2, 4 };
 
