@@ -6,7 +6,7 @@ using UnityEngine;
 public partial class bolt1 : MonoBehaviour
 {
 	
-	IEnumerator WaitAndPrint(float waitTime)
+	IEnumerator WaitAndShowLevelComplete(float waitTime)
 	{
 		yield return new WaitForSeconds(waitTime);
 		levelcompletescript = true;

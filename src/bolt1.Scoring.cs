@@ -1048,7 +1048,7 @@ public partial class bolt1 : MonoBehaviour
 			}
 			
 			levelcomfail=true;
-			StartCoroutine(WaitAndPrint(1f));
+			StartCoroutine(WaitAndShowLevelComplete(1f));
 		}
 		// The milestone banners show at combo 5, 10 and 15. Any other value sets
 		// combocountcomplete back to 0, so each banner shows once per reach, and again after the
