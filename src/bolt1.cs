@@ -392,6 +392,7 @@ public partial class bolt1 : MonoBehaviour
     public JalvonixAdsENGINE engineobj;
     bool WinAds = false, LooseAds = false;
     public static Sprite[] sfornewbe;
+    private static Dictionary<string, int> bw;
     void Awake(){
 		// Clears both end-of-level script references on every load, so a new level never starts
 		// holding the previous level's complete or fail script.
