@@ -861,7 +861,7 @@ public class tutorialscript : MonoBehaviour
 		{
 			if (Input.touchCount == 0)
 			{
-				pausescreencounter = (byte)(pausescreencounter + 1);
+				pausescreencounter++;
 
 				if (pausescreencounter > 10)
 				{
@@ -1252,7 +1252,7 @@ public class tutorialscript : MonoBehaviour
         }
 		else if((s1.colorvalue == 0 || s1.colorvalue == 5) && mainmenujay.singletouchdetection != 1)
         {
-            blueanimationcounter = (byte)(blueanimationcounter + 1);
+            blueanimationcounter++;
             spriteMan.sprites[11].thumbanimation(1);
             spriteMan.sprites[12].thumbanimation(1);
             // Outside bonus, touching one colour cancels doubling for the other colours. Only the
@@ -1304,10 +1304,10 @@ public class tutorialscript : MonoBehaviour
                 combocount++;
                 spriteMan.sprites[11].thumbanimation(0);
                 spriteMan.sprites[12].thumbanimation(0);
-                bluecombocount = (byte)(bluecombocount + 1);
+                bluecombocount++;
                 if (blueachivement > 0)
                 {
-                    blueachivement = (byte)(blueachivement - 1);
+                    blueachivement--;
                 }
 
                 if (doublecolor1value == false)
@@ -1347,7 +1347,7 @@ public class tutorialscript : MonoBehaviour
         {
             if (s1.tag == 0)
             {
-                thumb1blueanimationcounter = (byte)(thumb1blueanimationcounter + 1);
+                thumb1blueanimationcounter++;
                 spriteMan.sprites[11].thumbanimation(1);
                 if (bonustouch == false)
                 {
@@ -1388,11 +1388,11 @@ public class tutorialscript : MonoBehaviour
                 {
                     isCombo = 1;
                     spriteMan.sprites[11].thumbanimation(0);
-                    bluecombocount = (byte)(bluecombocount + 1);
+                    bluecombocount++;
                     combocount++;
                     if (blueachivement > 0)
                     {
-                        blueachivement = (byte)(blueachivement - 1);
+                        blueachivement--;
                     }
 
                     if (thumb1doublecolor1value == false)
@@ -1422,7 +1422,7 @@ public class tutorialscript : MonoBehaviour
             }
             else if (s1.tag == 1)
             {
-                thumb2blueanimationcounter = (byte)(thumb2blueanimationcounter + 1);
+                thumb2blueanimationcounter++;
                 spriteMan.sprites[12].thumbanimation(1);
                 if (bonustouch == false)
                 {
@@ -1463,10 +1463,10 @@ public class tutorialscript : MonoBehaviour
                     isCombo = 1;
                     spriteMan.sprites[12].thumbanimation(0);
                     combocount++;
-                    bluecombocount = (byte)(bluecombocount + 1);
+                    bluecombocount++;
                     if (blueachivement > 0)
                     {
-                        blueachivement = (byte)(blueachivement - 1);
+                        blueachivement--;
                     }
                     if (thumb2doublecolor1value == false)
                     {
@@ -1510,7 +1510,7 @@ public class tutorialscript : MonoBehaviour
         {
             spriteMan.sprites[11].thumbanimation(2);
             spriteMan.sprites[12].thumbanimation(2);
-            greenanimationcounter = (byte)(greenanimationcounter + 1);
+            greenanimationcounter++;
             if (bonustouch == false)
             {
                 doublecolor1value = false;
@@ -1549,10 +1549,10 @@ public class tutorialscript : MonoBehaviour
             {
                 isCombo = 1;
                 combocount++;
-                greencombocount = (byte)(greencombocount + 1);
+                greencombocount++;
                 if (greenachivement > 0)
                 {
-                    greenachivement = (byte)(greenachivement - 1);
+                    greenachivement--;
                 }
                 spriteMan.sprites[11].thumbanimation(0);
                 spriteMan.sprites[12].thumbanimation(0);
@@ -1590,7 +1590,7 @@ public class tutorialscript : MonoBehaviour
             if (s1.tag == 0)
             {
                 spriteMan.sprites[11].thumbanimation(2);
-                thumb1greenanimationcounter = (byte)(thumb1greenanimationcounter + 1);
+                thumb1greenanimationcounter++;
                 if (bonustouch == false)
                 {
                     thumb1doublecolor1value = false;
@@ -1632,10 +1632,10 @@ public class tutorialscript : MonoBehaviour
                     spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
                     alphavalue1 = 0;
                     combocount++;
-                    greencombocount = (byte)(greencombocount + 1);
+                    greencombocount++;
                     if (greenachivement > 0)
                     {
-                        greenachivement = (byte)(greenachivement - 1);
+                        greenachivement--;
                     }
 
                     if (thumb1doublecolor2value == false)
@@ -1663,7 +1663,7 @@ public class tutorialscript : MonoBehaviour
             }
             else if (s1.tag == 1)
             {
-                thumb2greenanimationcounter = (byte)(thumb2greenanimationcounter + 1);
+                thumb2greenanimationcounter++;
                 spriteMan.sprites[12].thumbanimation(2);
                 if (bonustouch == false)
                 {
@@ -1706,10 +1706,10 @@ public class tutorialscript : MonoBehaviour
 
                     spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
                     alphavalue1 = 0;
-                    greencombocount = (byte)(greencombocount + 1);
+                    greencombocount++;
                     if (greenachivement > 0)
                     {
-                        greenachivement = (byte)(greenachivement - 1);
+                        greenachivement--;
                     }
                     combocount++;
 
@@ -1751,7 +1751,7 @@ public class tutorialscript : MonoBehaviour
             print("here1");
             spriteMan.sprites[11].thumbanimation(3);
 			spriteMan.sprites[12].thumbanimation(3);
-			pinkanimationcounter = (byte)(pinkanimationcounter + 1);
+			pinkanimationcounter++;
 			if (bonustouch == false)
             {
                 doublecolor1value = false;
@@ -1790,10 +1790,10 @@ public class tutorialscript : MonoBehaviour
             {
                 isCombo = 1;
                 combocount++;
-                redcombocount = (byte)(redcombocount + 1);
+                redcombocount++;
                 if(redachivement > 0)
                 {
-                    redachivement = (byte)(redachivement - 1);
+                    redachivement--;
                 }
 
                 spriteMan.sprites[11].thumbanimation(0);
@@ -1831,7 +1831,7 @@ public class tutorialscript : MonoBehaviour
             if (s1.tag == 0)
             {
                 spriteMan.sprites[11].thumbanimation(3);
-                thumb1pinkanimationcounter = (byte)(thumb1pinkanimationcounter + 1);
+                thumb1pinkanimationcounter++;
                 if (bonustouch == false)
                 {
                     thumb1doublecolor1value = false;
@@ -1873,10 +1873,10 @@ public class tutorialscript : MonoBehaviour
                     spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
                     alphavalue1 = 0;
                     combocount++;
-                    redcombocount = (byte)(redcombocount + 1);
+                    redcombocount++;
                     if (redachivement > 0)
                     {
-                        redachivement = (byte)(redachivement - 1);
+                        redachivement--;
                     }
 
                     if (thumb1doublecolor3value == false)
@@ -1904,7 +1904,7 @@ public class tutorialscript : MonoBehaviour
             else if (s1.tag == 1)
             {
                 spriteMan.sprites[12].thumbanimation(3);
-                thumb2pinkanimationcounter = (byte)(thumb2pinkanimationcounter + 1);
+                thumb2pinkanimationcounter++;
                 if (bonustouch == false)
                 {
                     thumb2doublecolor1value = false;
@@ -1943,11 +1943,11 @@ public class tutorialscript : MonoBehaviour
                 {
                     isCombo = 1;
                     spriteMan.sprites[12].thumbanimation(0);
-                    redcombocount = (byte)(redcombocount + 1);
+                    redcombocount++;
                     combocount++;
                     if (redachivement > 0)
                     {
-                        redachivement = (byte)(redachivement - 1);
+                        redachivement--;
                     }
                     spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
                     alphavalue1 = 0;
@@ -1987,7 +1987,7 @@ public class tutorialscript : MonoBehaviour
         {
             spriteMan.sprites[11].thumbanimation(4);
             spriteMan.sprites[12].thumbanimation(4);
-            yellowanimationcounter = (byte)(yellowanimationcounter + 1);
+            yellowanimationcounter++;
 			if(bonustouch==false)
 			{
 				doublecolor1value = false;
@@ -2030,10 +2030,10 @@ public class tutorialscript : MonoBehaviour
                 spriteMan.sprites[12].thumbanimation(0);
                 backgroundyellowanimation = true;
                 combocount++;
-                yellowcombocount = (byte)(yellowcombocount + 1);
+                yellowcombocount++;
                 if (yellowachivement > 0)
                 {
-                    yellowachivement = (byte)(yellowachivement - 1);
+                    yellowachivement--;
                 }
                 if (doublecolor5value == false)
                 {
@@ -2065,7 +2065,7 @@ public class tutorialscript : MonoBehaviour
             if (s1.tag == 0)
             {
                 spriteMan.sprites[11].thumbanimation(4);
-                thumb1yellowanimationcounter = (byte)(thumb1yellowanimationcounter + 1);
+                thumb1yellowanimationcounter++;
                 if (bonustouch == false)
                 {
                     thumb1doublecolor1value = false;
@@ -2112,10 +2112,10 @@ public class tutorialscript : MonoBehaviour
                     backgroundyellowanimation = true;
                     combocount++;
 
-                    yellowcombocount = (byte)(yellowcombocount + 1);
+                    yellowcombocount++;
                     if (yellowachivement > 0)
                     {
-                        yellowachivement = (byte)(yellowachivement - 1);
+                        yellowachivement--;
                     }
                     if (thumb1doublecolor5value == false)
                     {
@@ -2142,7 +2142,7 @@ public class tutorialscript : MonoBehaviour
             else if (s1.tag == 1)
             {
                 spriteMan.sprites[12].thumbanimation(4);
-                thumb2yellowanimationcounter = (byte)(thumb2yellowanimationcounter + 1);
+                thumb2yellowanimationcounter++;
                 if (bonustouch == false)
                 {
                     thumb2doublecolor1value = false;
@@ -2183,10 +2183,10 @@ public class tutorialscript : MonoBehaviour
                     backgroundyellowanimation = true;
                     combocount++;
                     isCombo = 1;
-                    yellowcombocount = (byte)(yellowcombocount + 1);
+                    yellowcombocount++;
                     if (yellowachivement > 0)
                     {
-                        yellowachivement = (byte)(yellowachivement - 1);
+                        yellowachivement--;
                     }
                     if (thumb2doublecolor5value == false)
                     {
