@@ -90,15 +90,15 @@ public partial class bolt1 : MonoBehaviour {
 		}
 		// Ball 30 turns at -1 heading right and at -3 heading left, so it travels only the span
 		// between those two points.
-		if(isForwars_10 == 0)
+		if(isForward_10 == 0)
 		{
 			xBalls[30] = Mathf.MoveTowards(xBalls[30], 1.3f, xSpeed * Time.deltaTime);
-			if(xBalls[30] >= -1f)isForwars_10 = 1;
+			if(xBalls[30] >= -1f)isForward_10 = 1;
 		}
 		else
 		{
 			xBalls[30] = Mathf.MoveTowards(xBalls[30], -3.3f, xSpeed * Time.deltaTime);
-			if(xBalls[30]<=-3f)isForwars_10 = 0;
+			if(xBalls[30]<=-3f)isForward_10 = 0;
 		}
 		// Ball 31 also uses 1 for its leftward leg. It turns at -3.4 and at -1.7.
 		if(isForward_11 == 1)

@@ -250,7 +250,7 @@ public partial class bolt1 : MonoBehaviour
     byte isForward_7;
     byte isForward_8;
     byte isForward_9;
-    byte isForwars_10;
+    byte isForward_10;
     byte isForward_11;
     byte counter;
     float xSpeed;
@@ -401,8 +401,7 @@ public partial class bolt1 : MonoBehaviour
 		updatex = -Screen.width;
         // A byte holds at most 255, which caps how many background balls this count can describe.
         noofBalls = 65;
-        // Per-group direction flags, set here to 0, 1 or 2. isForwars_10 is the tenth flag of this
-        // series despite its spelling.
+        // Per-group direction flags, set here to 0, 1 or 2.
         isForward_1 = 0;
         isForward_2 = 2;
         isForward_3 = 2;
@@ -412,7 +411,7 @@ public partial class bolt1 : MonoBehaviour
         isForward_7 = 2;
         isForward_8 = 0;
         isForward_9 = 1;
-        isForwars_10 = 0;
+        isForward_10 = 0;
         isForward_11 = 1;
         isCombo = 0;
         isComboForward = 0;

@@ -191,7 +191,7 @@ public class tutorialscript : MonoBehaviour
 	private byte isForward_7;
 	private byte isForward_8;
 	private byte isForward_9;
-	private byte isForwars_10;
+	private byte isForward_10;
 	private byte isForward_11;
 	private byte counter;
 	private byte isCombo;
