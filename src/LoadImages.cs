@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 public class LoadImages
 {
-	public Texture[] loadmusic;
+	public Texture[] loadingimages;
 	public Texture splash;
 	public Texture musicbox;
 	public Texture exitprompt;
@@ -67,18 +67,18 @@ public class LoadImages
 	
 	
 	/// <summary>
-	/// Only the two loadmusic entries are loaded here; the rest wait for loadmainmenuimages or
+	/// Only the two loadingimages entries are loaded here; the rest wait for loadmainmenuimages or
 	/// loadgameplaybutton.
 	/// </summary>
 	public LoadImages ()
 	{
-		loadmusic = new Texture[2];
+		loadingimages = new Texture[2];
 
 		
 		// Resources.Load returns null for a missing path, and the as cast gives null for a wrong
 		// type, so a bad name shows up later as a null field, not here.
-		loadmusic[0] = Resources.Load("Images/powerups") as Texture;
-		loadmusic[1] = Resources.Load ("Images/thumb") as Texture;
+		loadingimages[0] = Resources.Load("Images/powerups") as Texture;
+		loadingimages[1] = Resources.Load ("Images/thumb") as Texture;
 		
 		
 	}

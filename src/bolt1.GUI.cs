@@ -271,8 +271,8 @@ public partial class bolt1 : MonoBehaviour
 		// after a scene load has been requested.
 		if(loading)
 		{
-			// lindex must be a valid index into loadImages.loadmusic.
-			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),loadImages.loadmusic[lindex]);
+			// lindex must be a valid index into loadImages.loadingimages.
+			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),loadImages.loadingimages[lindex]);
 		}
 	}
 	

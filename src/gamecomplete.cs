@@ -167,9 +167,9 @@ public class gamecomplete : MonoBehaviour {
 		
 		
 		// Drawn after everything else so that the loading image covers the whole screen. lindex is
-		// only ever 0 or 1, so loadmusic needs at least two entries.
+		// only ever 0 or 1, so loadingimages needs at least two entries.
 		if(loading){
-			GUI.DrawTexture(new Rect (0,0, Screen.width, Screen.height),loadImages.loadmusic[lindex]);
+			GUI.DrawTexture(new Rect (0,0, Screen.width, Screen.height),loadImages.loadingimages[lindex]);
 		}
 		promptgui ();
 		Display_LevelFullAds();

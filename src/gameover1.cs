@@ -116,7 +116,7 @@ public class gameover1 : MonoBehaviour {
 		if(loading){
 			// Drawn last so the loading image covers the screen while the scene loads. lindex is
 			// only ever 0 or 1.
-			GUI.DrawTexture(new Rect (0,0, Screen.width, Screen.height),loadImages.loadmusic[lindex]);
+			GUI.DrawTexture(new Rect (0,0, Screen.width, Screen.height),loadImages.loadingimages[lindex]);
 		}
 		Display_LevelFullAds();
         show_wait_timer_gui();		

@@ -107,9 +107,9 @@ public class gameoverscript : MonoBehaviour {
 		}
 		
 		if(loading){
-			// Drawn last so the loading image covers the screen. It needs loadmusic to hold at
+			// Drawn last so the loading image covers the screen. It needs loadingimages to hold at
 			// least two images.
-			GUI.DrawTexture(new Rect (0,0, Screen.width, Screen.height),loadImages.loadmusic[lindex]);
+			GUI.DrawTexture(new Rect (0,0, Screen.width, Screen.height),loadImages.loadingimages[lindex]);
 		}
 		Display_LevelFullAds();
         show_wait_timer_gui();

@@ -1067,7 +1067,7 @@ public class mainmenujay : MonoBehaviour
 
           if (loading == true)
           {
-               GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), loadImages.loadmusic[lindex]);
+               GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), loadImages.loadingimages[lindex]);
 
           }
 

@@ -184,7 +184,7 @@ public partial class quickplay : MonoBehaviour
 		// requested.
 		if(loading)
 		{
-			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),loadImages.loadmusic[lindex]); 
+			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),loadImages.loadingimages[lindex]); 
 		}
 	}
 

@@ -99,8 +99,8 @@ public class selectionscript : MonoBehaviour
 		}else
 		{
 			
-			// Cycles the stored index 0, 1, 0, 1 on each visit to this screen. lindex picks which
-			// loadmusic image covers the screen while the next scene loads, so it must stay below
+			// Cycles the stored index 0, 1, 0, 1 on each visit to this screen. lindex picks which of
+			// loadImages.loadingimages covers the screen while the next scene loads, so it must stay below
 			// that array's length.
 			lindex=PlayerPrefs.GetInt("loadingindex");
 			if(lindex<1)
@@ -697,7 +697,7 @@ public class selectionscript : MonoBehaviour
 		if(loading)
 		{
 			
-			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),loadImages.loadmusic[lindex]);
+			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),loadImages.loadingimages[lindex]);
 			
 		}
 		

@@ -284,7 +284,7 @@ public class tutorialscript : MonoBehaviour
 
         loadImages = new LoadImages();
         // The loading picture index alternates between 0 and 1 on every start. The first run
-        // stores 0. loadImages.loadmusic therefore needs at least two entries.
+        // stores 0. loadImages.loadingimages therefore needs at least two entries.
         if (!PlayerPrefs.HasKey("loadingindex"))
         {
             print("no");
@@ -2389,7 +2389,7 @@ public class tutorialscript : MonoBehaviour
         }
 		if (loading)
         {
-            GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), loadImages.loadmusic[lindex]);
+            GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), loadImages.loadingimages[lindex]);
 		}
     }
 	
