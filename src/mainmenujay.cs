@@ -957,24 +957,22 @@ public class mainmenujay : MonoBehaviour
       {
           if (s != null)
           {
-              char[] ax_val = s.ToCharArray();
-              string val = string.Empty;
+              char[] chars = s.ToCharArray();
 
               StringBuilder sb = new StringBuilder();
 
               for (int i = 0; i < s.Length; i++)
               {
-                  if (ax_val[i] != ' ')
+                  if (chars[i] != ' ')
                   {
-                      sb.Append(ax_val[i]);
+                      sb.Append(chars[i]);
                   }
                   else
                   {
                       sb.Append("%20");
                   }
               }
-              val = sb.ToString();
-              return val;
+              return sb.ToString();
           }
           return null;
       }
