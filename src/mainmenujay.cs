@@ -911,8 +911,8 @@ public class mainmenujay : MonoBehaviour
 
           if (PassText != string.Empty)
           {
-              WWW www_ = new WWW("http://feedback.studio.example/engine/unity_android/TestPwd.php?pwd=" + PassText + string.Empty);
-              StartCoroutine(waitPassResponse(www_));
+              WWW www = new WWW("http://feedback.studio.example/engine/unity_android/TestPwd.php?pwd=" + PassText);
+              StartCoroutine(waitPassResponse(www));
           }
           else
           {
@@ -1591,7 +1591,7 @@ public class mainmenujay : MonoBehaviour
                               imageHeight[9] = Mathf.MoveTowards(imageHeight[9], Screen.height * 83f / 800f, 2500f * Time.deltaTime);
                               y[9] = Mathf.MoveTowards(y[9], Screen.height * 313f / 800f, 2500f * Time.deltaTime);
 
-                              if (x[10].Equals((Screen.width + Screen.width * 145f / 480f)) && xglow[6].Equals((Screen.width + Screen.width * 105f / 480f)))
+                              if (x[10].Equals(Screen.width + Screen.width * 145f / 480f) && xglow[6].Equals(Screen.width + Screen.width * 105f / 480f))
                               {
                                   isbackActive = false;
                                   isInMode = true;
@@ -1803,7 +1803,7 @@ public class mainmenujay : MonoBehaviour
                                   y[12] = Mathf.MoveTowards(y[12], Screen.height * 525f / 800f, 2500f * Time.deltaTime);
                                   imageHeight[12] = Mathf.MoveTowards(imageHeight[12], Screen.height * 64.5f / 800f, 2500f * Time.deltaTime);
 
-                                  if (x[10].Equals((-Screen.width + Screen.width * 145f / 480f)) && xglow[6].Equals((-Screen.width + Screen.width * 105f / 480f)))
+                                  if (x[10].Equals(-Screen.width + Screen.width * 145f / 480f) && xglow[6].Equals(-Screen.width + Screen.width * 105f / 480f))
                                   {
                                       line1 = Mathf.Lerp(line1, -(300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
                                       line2 = Mathf.Lerp(line2, Screen.height + (300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
@@ -1849,7 +1849,7 @@ public class mainmenujay : MonoBehaviour
                                       y[12] = Mathf.MoveTowards(y[12], Screen.height * 525f / 800f, 2500f * Time.deltaTime);
                                       imageHeight[12] = Mathf.MoveTowards(imageHeight[12], Screen.height * 64.5f / 800f, 2500f * Time.deltaTime);
 
-                                      if (x[10].Equals((-Screen.width + Screen.width * 145f / 480f)) && xglow[6].Equals((-Screen.width + Screen.width * 105f / 480f)))
+                                      if (x[10].Equals(-Screen.width + Screen.width * 145f / 480f) && xglow[6].Equals(-Screen.width + Screen.width * 105f / 480f))
                                       {
                                           line1 = Mathf.Lerp(line1, -(300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
                                           line2 = Mathf.Lerp(line2, Screen.height + (300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
@@ -1895,7 +1895,7 @@ public class mainmenujay : MonoBehaviour
                                           y[12] = Mathf.MoveTowards(y[12], Screen.height * 525f / 800f, 2500f * Time.deltaTime);
                                           imageHeight[12] = Mathf.MoveTowards(imageHeight[12], Screen.height * 64.5f / 800f, 2500f * Time.deltaTime);
 
-                                          if (x[10].Equals((-Screen.width + Screen.width * 145f / 480f)) && xglow[6].Equals((-Screen.width + Screen.width * 105f / 480f)))
+                                          if (x[10].Equals(-Screen.width + Screen.width * 145f / 480f) && xglow[6].Equals(-Screen.width + Screen.width * 105f / 480f))
                                           {
                                               line1 = Mathf.Lerp(line1, -(300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
                                               line2 = Mathf.Lerp(line2, Screen.height + (300f * Screen.height) / 800f, 8.2f * Time.deltaTime);
