@@ -198,9 +198,9 @@ public class selectionscript : MonoBehaviour
 				
 			}
 			// Byte arithmetic stays small: the largest value stored is 3+48+9=60.
-			labelcount1=(byte)(labelcount1+12);
-			labelcount2=(byte)(labelcount2+12);
-			labelcount3=(byte)(labelcount3+12);
+			labelcount1+=12;
+			labelcount2+=12;
+			labelcount3+=12;
 			
 		}
 		checkresolution();
