@@ -375,7 +375,7 @@ public class selectionscript : MonoBehaviour
 		
 		GUI.DrawTexture(new Rect(Screen.width*105f/480,0,Screen.width*469f/800,Screen.height*124f/1280),levelsheader);
 		// The content is 7.35 screens wide, enough for pages at 0 to 4 screen widths.
-		scrollPos=GUI.BeginScrollView(new Rect(Screen.width*0/800,Screen.height*0/480,Screen.width,Screen.height),new Vector2(scrollPos.x,scrollPos.y),new Rect(Screen.width*0/800,Screen.height*0/480,Screen.width*7.35f,0));
+		scrollPos=GUI.BeginScrollView(new Rect(0,0,Screen.width,Screen.height),scrollPos,new Rect(0,0,Screen.width*7.35f,0));
 		if(Input.touchCount>0)
 		{
 			if(Input.GetTouch(0).phase==TouchPhase.Began)
@@ -504,7 +504,7 @@ public class selectionscript : MonoBehaviour
 		
 		// A second scroll view uses the same scrollPos, so the buttons line up with the glows
 		// drawn in the first one.
-		scrollPos=GUI.BeginScrollView(new Rect(Screen.width*0/800,Screen.height*10f/480,Screen.width,Screen.height),new Vector2(scrollPos.x,scrollPos.y),new Rect(Screen.width*0/800,Screen.height*10f/480,Screen.width*7.35f,Screen.height));
+		scrollPos=GUI.BeginScrollView(new Rect(0,Screen.height*10f/480,Screen.width,Screen.height),scrollPos,new Rect(0,Screen.height*10f/480,Screen.width*7.35f,Screen.height));
 		for(byte m=0;m<5;m++)
 		{
 			
