@@ -147,8 +147,7 @@ public class TestingModule : MonoBehaviour {
 
 		 if(GUI.Button(new Rect((Screen.width*(0.4f)), (Screen.height *(0.53f)), Screen.width *(100f/480f), Screen.height *(50f/800f)), "Ads Testing", buttonStyle ))
 		{
-		      // Appending string.Empty leaves the text unchanged.
-		      message = "Ads fetching from " + AdsHostIP +string.Empty;
+		      message = "Ads fetching from " + AdsHostIP;
 			
 		}	  
 		
