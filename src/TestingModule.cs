@@ -141,11 +141,11 @@ public class TestingModule : MonoBehaviour {
 		
 		// Sizes are fractions of a 480 by 800 layout; on a 960 by 1600 screen this button is 200
 		// by 100.
-		if (GUI.Button(new Rect((Screen.width*(0.4f)), (Screen.height *(0.4f)), Screen.width *(100f/480f), Screen.height *(50f/800f)), "Config Testing", buttonStyle ))
+		if (GUI.Button(new Rect(Screen.width*0.4f, Screen.height *0.4f, Screen.width *(100f/480f), Screen.height *(50f/800f)), "Config Testing", buttonStyle ))
 		{
 		}
 
-		 if(GUI.Button(new Rect((Screen.width*(0.4f)), (Screen.height *(0.53f)), Screen.width *(100f/480f), Screen.height *(50f/800f)), "Ads Testing", buttonStyle ))
+		 if(GUI.Button(new Rect(Screen.width*0.4f, Screen.height *0.53f, Screen.width *(100f/480f), Screen.height *(50f/800f)), "Ads Testing", buttonStyle ))
 		{
 		      message = "Ads fetching from " + AdsHostIP;
 			
@@ -160,7 +160,7 @@ public class TestingModule : MonoBehaviour {
 			
 		
 			
-			GUI.Window(0, new Rect((Screen.width * (80f/480f)), (Screen.height * (300f/800f)), Screen.width * (300f/480f), Screen.height * (180f/800f)), MyWindow2, "Note", boxStyle);
+			GUI.Window(0, new Rect(Screen.width * (80f/480f), Screen.height * (300f/800f), Screen.width * (300f/480f), Screen.height * (180f/800f)), MyWindow2, "Note", boxStyle);
 			
 		
 		}
@@ -177,14 +177,14 @@ public class TestingModule : MonoBehaviour {
 		
 		
 		
-		   GUI.Label(new Rect((Screen.width * (4f/480f)), (Screen.height * (14f/800f)), Screen.width * (300f/480f), Screen.height * (80f/800f)), "Ads IP:");
+		   GUI.Label(new Rect(Screen.width * (4f/480f), Screen.height * (14f/800f), Screen.width * (300f/480f), Screen.height * (80f/800f)), "Ads IP:");
 		
 		
 		
-		 GUI.Label(new Rect((Screen.width * (10f/480f)), (Screen.height * (50f/800f)), Screen.width * (300f/480f), Screen.height * (80f/800f)),message);
+		 GUI.Label(new Rect(Screen.width * (10f/480f), Screen.height * (50f/800f), Screen.width * (300f/480f), Screen.height * (80f/800f)),message);
 		
 		
-		 if(GUI.Button(new Rect((Screen.width * (100f/480f)), (Screen.height * (130f/800f)), Screen.width * (100f/480f), Screen.height * (38f/800f)), "OK", buttonStyle ))
+		 if(GUI.Button(new Rect(Screen.width * (100f/480f), Screen.height * (130f/800f), Screen.width * (100f/480f), Screen.height * (38f/800f)), "OK", buttonStyle ))
 		{
 			message = string.Empty;
 		
