@@ -812,7 +812,7 @@ public class mainmenujay : MonoBehaviour
           FeedbackMsg = GUI.TextArea(new Rect(62f / 480f * Screen.width, 382f / 800f * Screen.height, TextBox.width / 480f * Screen.width, TextBox.height / 800f * Screen.height), FeedbackMsg, 300, customskin.customStyles[11]);
 
           //Only A-Z,a-z, 0-9, space, @ and . in email ID
-          FeedbackEmail = System.Text.RegularExpressions.Regex.Replace(FeedbackEmail, @"[^a-zA-Z0-9 @.]", string.Empty);
+          FeedbackEmail = Regex.Replace(FeedbackEmail, @"[^a-zA-Z0-9 @.]", string.Empty);
           GUI.skin = null;
 
           GUI.DrawTexture(new Rect(48f / 480f * Screen.width, 105f / 800f * Screen.height, GiveyourfeedbackHeader.width / 480f * Screen.width, GiveyourfeedbackHeader.height / 800f * Screen.height), GiveyourfeedbackHeader);
@@ -834,8 +834,7 @@ public class mainmenujay : MonoBehaviour
       {
           if (FeedbackEmail != string.Empty)
           {
-              bool result = IsValidEmail(FeedbackEmail);
-              if (result)
+              if (IsValidEmail(FeedbackEmail))
               {
 
                   if (FeedbackMsg.Length >= 0)
@@ -844,7 +843,7 @@ public class mainmenujay : MonoBehaviour
                       if (FeedbackMsg != string.Empty)
                       {
 
-                          if (FeedbackMsg.ToString().Equals("123"))
+                          if (FeedbackMsg.Equals("123"))
                           {
                               ispassPromp = true;
                           }
@@ -869,7 +868,7 @@ public class mainmenujay : MonoBehaviour
           else
           {
 
-              if (FeedbackMsg.ToString().Equals("123"))
+              if (FeedbackMsg.Equals("123"))
               {
                   ispassPromp = true;
               }
