@@ -9,7 +9,7 @@ using System.Collections;
 	
 	
 	public Texture Splash;
-	private Rect splash;
+	private Rect splashrect;
 	private int counter;
 	private float framePers =1f;
 	private float frames;
@@ -24,7 +24,7 @@ using System.Collections;
 	// Use this for initialization
 	void Start () {
 		 
-		splash = new Rect(0, 0,Screen.width,Screen.height);
+		splashrect = new Rect(0, 0,Screen.width,Screen.height);
 		StartCoroutine("wait");
 		
 		
@@ -42,7 +42,7 @@ using System.Collections;
 	void Update () {
 		
 		
-frames = (Time.time/framePers);
+frames = Time.time/framePers;
  index = frames % 3;
 
  counter++;
@@ -53,7 +53,7 @@ frames = (Time.time/framePers);
 	void OnGUI()
  	{
 
-		GUI.DrawTexture(splash, Splash);
+		GUI.DrawTexture(splashrect, Splash);
 		// Called on every GUI pass, so the splash is drawn once at most before the app quits.
 		Application.Quit();
 		
