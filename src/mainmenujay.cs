@@ -23,7 +23,7 @@ public class mainmenujay : MonoBehaviour
     public static bool survivalclick, isInZenMode, isMode, isZen, musicscreen;
     public static byte rowsno, singletouchdetection, buttonscreen;
     byte screenno;
-    float tempx, tempx2;
+    float line3x, line4x;
     byte count, tapcounter, loadingcounter;
     bool loading, getmousedown, musicscreenfalse, aboutcompany, aboutproduct;
     Font myfont, myfont1, myfont2;
@@ -139,8 +139,8 @@ public class mainmenujay : MonoBehaviour
         isMode = false;
         isbackActive = false;
         rowsno = 0;
-        tempx = -Screen.width;
-        tempx2 = -Screen.width;
+        line3x = -Screen.width;
+        line4x = -Screen.width;
 
 
         x = new float[14];
@@ -1163,8 +1163,8 @@ public class mainmenujay : MonoBehaviour
               GUI.DrawTexture(new Rect(0, line1, Screen.width, 108.5f / 800f * Screen.height), loadImages.line[counter]);
               GUI.DrawTexture(new Rect(0, line2, Screen.width, 108.5f / 800f * Screen.height), loadImages.line[counter]);
               if (iszenheader == true)
-                  GUI.DrawTexture(new Rect(tempx, line3, Screen.width, 108.5f / 800f * Screen.height), loadImages.line[counter]);
-              GUI.DrawTexture(new Rect(tempx2, line4, Screen.width, 108.5f / 800f * Screen.height), loadImages.line[counter]);
+                  GUI.DrawTexture(new Rect(line3x, line3, Screen.width, 108.5f / 800f * Screen.height), loadImages.line[counter]);
+              GUI.DrawTexture(new Rect(line4x, line4, Screen.width, 108.5f / 800f * Screen.height), loadImages.line[counter]);
 
               //menu-select-buttons
 
@@ -1566,8 +1566,8 @@ public class mainmenujay : MonoBehaviour
                               y[13] = Mathf.MoveTowards(y[13], Screen.height * 110f / 800f, 2500f * Time.deltaTime);
                               imageHeight[13] = Mathf.MoveTowards(imageHeight[13], Screen.height * 76f / 800f, 2500f * Time.deltaTime);
 
-                              tempx = -Screen.width;
-                              tempx2 = -Screen.width;
+                              line3x = -Screen.width;
+                              line4x = -Screen.width;
 
 
                               xglow[3] = Mathf.MoveTowards(xglow[3], Screen.width * 80f / 480f, 2500f * Time.deltaTime);
@@ -1644,8 +1644,8 @@ public class mainmenujay : MonoBehaviour
                           if (isZen == true)
                           {
 
-                              tempx = 0f;
-                              tempx2 = 0f;
+                              line3x = 0f;
+                              line4x = 0f;
                               if (screenno == 3)
                               {
                                   xglow[3] = Mathf.MoveTowards(xglow[3], -Screen.width + Screen.width * 80f / 480f, 2500f * Time.deltaTime);
