@@ -114,7 +114,7 @@ public class gamecomplete : MonoBehaviour {
 		// Positions scale from a 480x800 layout. Most sizes scale by height over 1280, so the
 		// boxes keep their proportions. For example, on an 800-pixel-high screen the combo box is
 		// 195.6 by 96.25.
-		GUI.DrawTexture(new Rect (Screen.width * 1f/480f,Screen.height*5f/800f,Screen.width * 800f/800f,Screen.height * 505f/1280f),scorebg);
+		GUI.DrawTexture(new Rect (Screen.width * 1f/480f,Screen.height*5f/800f,Screen.width,Screen.height * 505f/1280f),scorebg);
 		GUI.DrawTexture(new Rect (Screen.width * 40f/480f, Screen.height *55f/800f,Screen.height * 313f/1280f,Screen.height * 154f/1280f),combobutton);
 		GUI.Label (new Rect (Screen.width *260f/480f, Screen.height *75f/800f,Screen.width * 200f/480f, Screen.height * 100f/800f), bolt1.previouscombocount.ToString());
 		GUI.DrawTexture(new Rect (Screen.width * 40f/480f,Screen.height*195f/800f,Screen.height * 313f/1280f,Screen.height * 154f/1280f),scorebutton);

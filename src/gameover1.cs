@@ -62,7 +62,7 @@ public class gameover1 : MonoBehaviour {
 		GUI.DrawTexture(new Rect (0,0,Screen.width,Screen.height),gameoverbg);
 		// Layout coordinates come from a 480x800 reference. Button sizes use height/1280 on both
 		// axes so they stay square. For example, at a height of 1280 each button is 125 by 125.
-		GUI.DrawTexture(new Rect (Screen.width * 1f/480f,Screen.height*5f/800f,Screen.width * 800f/800f,Screen.height * 505f/1280f),scorebg);
+		GUI.DrawTexture(new Rect (Screen.width * 1f/480f,Screen.height*5f/800f,Screen.width,Screen.height * 505f/1280f),scorebg);
 		GUI.DrawTexture(new Rect (Screen.width * 40f/480f, Screen.height *55f/800f,Screen.height * 313f/1280f,Screen.height * 154f/1280f),combobutton);
 		GUI.Label (new Rect (Screen.width *260f/480f, Screen.height *75f/800f,Screen.width * 200f/480f, Screen.height * 100f/800f), quickplay.previouscombocount.ToString());
 		GUI.DrawTexture(new Rect (Screen.width * 40f/480f,Screen.height*195f/800f,Screen.height * 313f/1280f,Screen.height * 154f/1280f),scorebutton);
