@@ -62,7 +62,7 @@ public class Sprite
 	}
 	
 	/// <summary>
-	/// Shows thumb cell n of the 150 by 150 band at y 1024: 0 neutral, 1 blue, 2 green, 3 pink,
+	/// Shows thumb cell index of the 150 by 150 band at y 1024: 0 neutral, 1 blue, 2 green, 3 pink,
 	/// 4 yellow.
 	/// </summary>
 	public void thumbanimation(int index)
