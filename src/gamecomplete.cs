@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// End-of-level screen for a cleared level in the bolt1 game. On start it marks the level's entry
+/// End-of-level screen for a cleared level in the bolt1 game. On start it unlocks the next level
 /// in the row-count unlock array and saves it, refreshes the prompt flags and steps the loading
 /// image index.
 /// </summary>
