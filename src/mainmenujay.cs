@@ -23,7 +23,7 @@ public class mainmenujay : MonoBehaviour
     public static bool survivalclick, isInZenMode, isMode, isZen, musicscreen;
     public static byte rowsno, singletouchdetection, buttonscreen;
     byte screenno;
-    float tempx, tempx2;
+    float line3x, line4x;
     byte count, tapcounter, loadingcounter;
     bool loading, getmousedown, musicscreenfalse, aboutcompany, aboutproduct;
     Font myfont, myfont1, myfont2;
@@ -139,8 +139,8 @@ public class mainmenujay : MonoBehaviour
         isMode = false;
         isbackActive = false;
         rowsno = 0;
-        tempx = -Screen.width;
-        tempx2 = -Screen.width;
+        line3x = -Screen.width;
+        line4x = -Screen.width;
 
 
         x = new float[14];
@@ -812,7 +812,7 @@ public class mainmenujay : MonoBehaviour
           FeedbackMsg = GUI.TextArea(new Rect(62f / 480f * Screen.width, 382f / 800f * Screen.height, TextBox.width / 480f * Screen.width, TextBox.height / 800f * Screen.height), FeedbackMsg, 300, customskin.customStyles[11]);
 
           //Only A-Z,a-z, 0-9, space, @ and . in email ID
-          FeedbackEmail = System.Text.RegularExpressions.Regex.Replace(FeedbackEmail, @"[^a-zA-Z0-9 @.]", string.Empty);
+          FeedbackEmail = Regex.Replace(FeedbackEmail, @"[^a-zA-Z0-9 @.]", string.Empty);
           GUI.skin = null;
 
           GUI.DrawTexture(new Rect(48f / 480f * Screen.width, 105f / 800f * Screen.height, GiveyourfeedbackHeader.width / 480f * Screen.width, GiveyourfeedbackHeader.height / 800f * Screen.height), GiveyourfeedbackHeader);
@@ -834,8 +834,7 @@ public class mainmenujay : MonoBehaviour
       {
           if (FeedbackEmail != string.Empty)
           {
-              bool result = IsValidEmail(FeedbackEmail);
-              if (result)
+              if (IsValidEmail(FeedbackEmail))
               {
 
                   if (FeedbackMsg.Length >= 0)
@@ -844,7 +843,7 @@ public class mainmenujay : MonoBehaviour
                       if (FeedbackMsg != string.Empty)
                       {
 
-                          if (FeedbackMsg.ToString().Equals("123"))
+                          if (FeedbackMsg.Equals("123"))
                           {
                               ispassPromp = true;
                           }
@@ -869,7 +868,7 @@ public class mainmenujay : MonoBehaviour
           else
           {
 
-              if (FeedbackMsg.ToString().Equals("123"))
+              if (FeedbackMsg.Equals("123"))
               {
                   ispassPromp = true;
               }
@@ -1164,8 +1163,8 @@ public class mainmenujay : MonoBehaviour
               GUI.DrawTexture(new Rect(0, line1, Screen.width, 108.5f / 800f * Screen.height), loadImages.line[counter]);
               GUI.DrawTexture(new Rect(0, line2, Screen.width, 108.5f / 800f * Screen.height), loadImages.line[counter]);
               if (iszenheader == true)
-                  GUI.DrawTexture(new Rect(tempx, line3, Screen.width, 108.5f / 800f * Screen.height), loadImages.line[counter]);
-              GUI.DrawTexture(new Rect(tempx2, line4, Screen.width, 108.5f / 800f * Screen.height), loadImages.line[counter]);
+                  GUI.DrawTexture(new Rect(line3x, line3, Screen.width, 108.5f / 800f * Screen.height), loadImages.line[counter]);
+              GUI.DrawTexture(new Rect(line4x, line4, Screen.width, 108.5f / 800f * Screen.height), loadImages.line[counter]);
 
               //menu-select-buttons
 
@@ -1567,8 +1566,8 @@ public class mainmenujay : MonoBehaviour
                               y[13] = Mathf.MoveTowards(y[13], Screen.height * 110f / 800f, 2500f * Time.deltaTime);
                               imageHeight[13] = Mathf.MoveTowards(imageHeight[13], Screen.height * 76f / 800f, 2500f * Time.deltaTime);
 
-                              tempx = -Screen.width;
-                              tempx2 = -Screen.width;
+                              line3x = -Screen.width;
+                              line4x = -Screen.width;
 
 
                               xglow[3] = Mathf.MoveTowards(xglow[3], Screen.width * 80f / 480f, 2500f * Time.deltaTime);
@@ -1645,8 +1644,8 @@ public class mainmenujay : MonoBehaviour
                           if (isZen == true)
                           {
 
-                              tempx = 0f;
-                              tempx2 = 0f;
+                              line3x = 0f;
+                              line4x = 0f;
                               if (screenno == 3)
                               {
                                   xglow[3] = Mathf.MoveTowards(xglow[3], -Screen.width + Screen.width * 80f / 480f, 2500f * Time.deltaTime);
