@@ -842,16 +842,16 @@ public class tutorialscript : MonoBehaviour
 
         // Trackers not updated by a touch this frame are gathered first and ended afterwards.
         // Removing from trackers while enumerating it would throw.
-        ArrayList dirtyTrackers = new ArrayList();
+        ArrayList deadTrackers = new ArrayList();
         foreach (NewBehaviourScript2 tracker in trackers)
         {
             if (!tracker.isDirty)
             {
-                dirtyTrackers.Add(tracker);
+                deadTrackers.Add(tracker);
             }
         }
 
-        foreach (NewBehaviourScript2 tracker in dirtyTrackers)
+        foreach (NewBehaviourScript2 tracker in deadTrackers)
         {
             EndTracking(tracker);
         }
