@@ -62,7 +62,7 @@ public class tutorialscript : MonoBehaviour
     public static byte[] colorindexvalue;
     public static bool[] busy;
 	
-	//WaveColor used to set color index
+	// Markers for the colour of the last triple, kept in combovalue and the per-thumb combo values.
 	private byte blue = 25;
 	private byte purple = 26;
 	private byte green = 27;
