@@ -4367,8 +4367,8 @@ public class tutorialscript : MonoBehaviour
 			spriteMan.sprites[6].blastanimationcomplete = false;
 			spriteMan.sprites[6].isblastneeded = false;
             tutoxstart = false;
-            // Only colour balls (value 4 or below) count toward the tutorial clears. Power and
-            // enemy balls do not.
+            // Only plain colour balls (value 4 or below) count toward the tutorial clears. Doubled,
+            // power and enemy balls do not.
             if (spriteMan.sprites[6].colorvalue<=4)
             {
                 ball1counter++;
@@ -4465,7 +4465,7 @@ public class tutorialscript : MonoBehaviour
 		
 		if(spriteMan.sprites[9].blastanimationcomplete==true)
 		{
-			// For lanes 9 and 10 only colour balls are recycled here. findanimationstatus still
+			// For lanes 9 and 10 only plain colour balls are recycled here. findanimationstatus still
 			// runs for every type.
 			if (spriteMan.sprites[9].colorvalue <= 4)
 			{
