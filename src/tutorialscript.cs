@@ -62,7 +62,7 @@ public class tutorialscript : MonoBehaviour
     public static byte[] colorindexvalue;
     public static bool[] busy;
 	
-	//WaveColor used to set color index
+	// Markers for the colour of the last triple, kept in combovalue and the per-thumb combo values.
 	private byte blue = 25;
 	private byte purple = 26;
 	private byte green = 27;
@@ -842,16 +842,16 @@ public class tutorialscript : MonoBehaviour
 
         // Trackers not updated by a touch this frame are gathered first and ended afterwards.
         // Removing from trackers while enumerating it would throw.
-        ArrayList dirtyTrackers = new ArrayList();
+        ArrayList deadTrackers = new ArrayList();
         foreach (NewBehaviourScript2 tracker in trackers)
         {
             if (!tracker.isDirty)
             {
-                dirtyTrackers.Add(tracker);
+                deadTrackers.Add(tracker);
             }
         }
 
-        foreach (NewBehaviourScript2 tracker in dirtyTrackers)
+        foreach (NewBehaviourScript2 tracker in deadTrackers)
         {
             EndTracking(tracker);
         }
@@ -4367,8 +4367,8 @@ public class tutorialscript : MonoBehaviour
 			spriteMan.sprites[6].blastanimationcomplete = false;
 			spriteMan.sprites[6].isblastneeded = false;
             tutoxstart = false;
-            // Only colour balls (value 4 or below) count toward the tutorial clears. Power and
-            // enemy balls do not.
+            // Only plain colour balls (value 4 or below) count toward the tutorial clears. Doubled,
+            // power and enemy balls do not.
             if (spriteMan.sprites[6].colorvalue<=4)
             {
                 ball1counter++;
@@ -4465,7 +4465,7 @@ public class tutorialscript : MonoBehaviour
 		
 		if(spriteMan.sprites[9].blastanimationcomplete==true)
 		{
-			// For lanes 9 and 10 only colour balls are recycled here. findanimationstatus still
+			// For lanes 9 and 10 only plain colour balls are recycled here. findanimationstatus still
 			// runs for every type.
 			if (spriteMan.sprites[9].colorvalue <= 4)
 			{
