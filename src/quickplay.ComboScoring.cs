@@ -57,7 +57,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 					}
 					else if(s1.colorvalue == 15)
 					{
-						// Tile 15 removes the thumb sprite on the side opposite s2.tag (11 for tag
+						// Tile 15 removes the thumb sprite that took it, by s2.tag (11 for tag
 						// 0, 12 otherwise), and only in two-thumb mode while the other thumb
 						// sprite survives. Losing the second thumb, or hitting this tile in
 						// one-thumb mode, ends the game.
@@ -363,8 +363,8 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 						thumb2pinkanimationcounter = 0;
 						thumb2yellowanimationcounter = 0;
 						}
-						// The shared flag is on while either thumb has blue doubled. It is used by
-						// the bonus tile and by the shared-mode branch.
+						// The shared flag is on while either thumb has blue doubled. It is read by
+						// updatedata when a piece is reissued, and by the shared-mode branch.
 						if(thumb1doublecolor1value || thumb2doublecolor1value)
 						{
 						doublecolor1value = true;
@@ -462,8 +462,8 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							}
 							greenanimationcounter = 0;					
 						}
-						// Green leaves purple untouched, like the other non-blue colors. Only blue
-						// zeroes the purple counters.
+						// Green leaves purple untouched, like the other non-blue colors. Only the
+						// shared blue branch zeroes a purple counter.
 						pinkanimationcounter = 0;
 						blueanimationcounter = 0;
 						yellowanimationcounter = 0;
