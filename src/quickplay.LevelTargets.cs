@@ -513,8 +513,8 @@ public partial class quickplay : MonoBehaviour {
 				yellowachivement1 = 11;
 				break;
 				
-				// This is the highest five-row total before the shared levels, 17 + 14 + 15 + 12 =
-				// 58. The smaller boards total 41.
+				// This level totals 17 + 14 + 15 + 12 = 58 here, as level 30 does. The smaller
+				// boards total 41.
 				case 35:
 				redachivement = 17;
 				redachivement1 = 17;
