@@ -96,8 +96,8 @@ public partial class quickplay : MonoBehaviour
 				}
 				
 				// whichtouch stays 3 unless a touch has hit thumb1, so 3 acts as the "no marker
-				// touched" value. In this method it is only ever set to 0 or 1, and a reset to 3
-				// must come from elsewhere.
+				// touched" value. Nothing sets it back to 3, so once either touch has hit thumb1
+				// this reset no longer runs.
 				if (whichtouch==3)
 				{
                     xrotTarget = -90f; // game
@@ -280,14 +280,14 @@ public partial class quickplay : MonoBehaviour
     {
         tracker.End();
         trackers.Remove(tracker);
-        // The lookup entry is set to null rather than removed, which keeps the null check in
-        // touchbolt valid when a fingerId is reused.
+        // The lookup entry is set to null rather than removed; the lookup in touchbolt returns
+        // null for it either way, so a reused fingerId gets a new tracker.
         trackerLookup[tracker.fingerId] = null;
     }
 	
 	/// <summary>
-	/// Recycles falling pieces at rows 6 to rows+5 once they reach y1 ≥ 9.2. managewaveboolean is
-	/// cleared for the whole pass and set again afterwards, so the pass cannot start twice.
+	/// Respawns the pieces in sprite slots 6 to rows+5 that are back at the top (y1 ≥ 9.2).
+	/// managewaveboolean is cleared for the pass and set again after it, so it cannot start twice.
 	/// </summary>
 	void updatedata()
 	{
