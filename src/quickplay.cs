@@ -77,9 +77,9 @@ public partial class quickplay : MonoBehaviour {
 	public static int combocount;
 	public static int score;
 	/// <summary>
-	/// This holds the combo count to put back when the combo sprite returns.
+	/// The best combo count of the run, shown on the level-fail screen.
 	/// </summary>
-	public static int previouscombocount=0;//for returning combo sprite to restore the combo value 
+	public static int previouscombocount=0;
 	
 	//********************Bytes*************
 	byte blue=25,purple=26,green=27, pink=28, yellow=29; 
