@@ -10,7 +10,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 {
 					// Snapshot of the meter width before this tap; the sound step near the end
 					// compares against it to tell whether this tap drained the meter.
-					meterfailrect = meterbarrect.width;
+					meterbarwidthbefore = meterbarrect.width;
 					// Freeze tile: stops the update loop and holds the sprites from index 6 up to
 					// 6+rows-1, so rows must not push that range past the end of
 					// spriteMan.sprites.
@@ -57,7 +57,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 					}
 					else if(s1.colorvalue == 15)
 					{
-						// Tile 15 removes the thumb sprite on the side opposite s2.tag (11 for tag
+						// Tile 15 removes the thumb sprite that took it, by s2.tag (11 for tag
 						// 0, 12 otherwise), and only in two-thumb mode while the other thumb
 						// sprite survives. Losing the second thumb, or hitting this tile in
 						// one-thumb mode, ends the game.
@@ -363,8 +363,8 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 						thumb2pinkanimationcounter = 0;
 						thumb2yellowanimationcounter = 0;
 						}
-						// The shared flag is on while either thumb has blue doubled. It is used by
-						// the bonus tile and by the shared-mode branch.
+						// The shared flag is on while either thumb has blue doubled. It is read by
+						// updatedata when a piece is reissued, and by the shared-mode branch.
 						if(thumb1doublecolor1value || thumb2doublecolor1value)
 						{
 						doublecolor1value = true;
@@ -462,8 +462,8 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 							}
 							greenanimationcounter = 0;					
 						}
-						// Green leaves purple untouched, like the other non-blue colors. Only blue
-						// zeroes the purple counters.
+						// Green leaves purple untouched, like the other non-blue colors. Only the
+						// shared blue branch zeroes a purple counter.
 						pinkanimationcounter = 0;
 						blueanimationcounter = 0;
 						yellowanimationcounter = 0;
@@ -1183,7 +1183,7 @@ backgroundgreenanimation = false;
 backgroundpinkanimation = false;
 backgroundyellowanimation = false;
 }
-else if(meterfailrect>meterbarrect.width)
+else if(meterbarwidthbefore>meterbarrect.width)
 {
 mainmenujay.musicseen1 = 9;
 SoundController.SoundChange = false;	
