@@ -387,23 +387,23 @@ public partial class bolt1 : MonoBehaviour
 	{
 		if(spriteMan.sprites[6].isblastneeded)
 		{
-			spriteMan.sprites[6].playcustomanimation(((Vector2[])spriteposition[spriteMan.sprites[6].colorvalue]));
+			spriteMan.sprites[6].playcustomanimation((Vector2[])spriteposition[spriteMan.sprites[6].colorvalue]);
 		}
 		if(spriteMan.sprites[7].isblastneeded)
 		{
-			spriteMan.sprites[7].playcustomanimation(((Vector2[])spriteposition[spriteMan.sprites[7].colorvalue]));
+			spriteMan.sprites[7].playcustomanimation((Vector2[])spriteposition[spriteMan.sprites[7].colorvalue]);
 		}
 		if(spriteMan.sprites[8].isblastneeded)
 		{
-			spriteMan.sprites[8].playcustomanimation(((Vector2[])spriteposition[spriteMan.sprites[8].colorvalue]));
+			spriteMan.sprites[8].playcustomanimation((Vector2[])spriteposition[spriteMan.sprites[8].colorvalue]);
 		}
 		if(spriteMan.sprites[9].isblastneeded)
 		{
-			spriteMan.sprites[9].playcustomanimation(((Vector2[])spriteposition[spriteMan.sprites[9].colorvalue]));
+			spriteMan.sprites[9].playcustomanimation((Vector2[])spriteposition[spriteMan.sprites[9].colorvalue]);
 		}	
 		if(spriteMan.sprites[10].isblastneeded)
 		{
-			spriteMan.sprites[10].playcustomanimation(((Vector2[])spriteposition[spriteMan.sprites[10].colorvalue]));
+			spriteMan.sprites[10].playcustomanimation((Vector2[])spriteposition[spriteMan.sprites[10].colorvalue]);
 		}				
 		// colorvalue picks the sprite frames and the movement. Values 0–9 are plain or "_d" colour
 		// bolts, 10–13 are power-ups, 14 is high voltage and 15 is an enemy. Values 3 and 8 have

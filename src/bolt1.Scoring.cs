@@ -78,7 +78,7 @@ public partial class bolt1 : MonoBehaviour
 				
 			}
 		}
-		else if((s1.colorvalue == 0) || ((s1.colorvalue == 5))) { // start counting for blue animator
+		else if((s1.colorvalue == 0) || (s1.colorvalue == 5)) { // start counting for blue animator
 			// Shared mode: any mode other than 1 uses one counter set for both thumbs. Mode 1
 			// keeps separate thumb1 and thumb2 counters, chosen by s1.tag.
 			if(mainmenujay.singletouchdetection!=1) {	
@@ -157,7 +157,7 @@ public partial class bolt1 : MonoBehaviour
 					backgroundblueanimation=true;
 					// Two blue triples in a row, with no break between them, turn on doubling for
 					// blue. Any other last colour just records blue as the last triple.
-					if((combovalue) == blue) {
+					if(combovalue == blue) {
 						doublecolor1value=true;
 					}
 					else {
@@ -237,7 +237,7 @@ public partial class bolt1 : MonoBehaviour
 						spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
 						backgroundblueanimation=true;
 						alphavalue1 = 0;
-						if((thumb1combovalue) == blue) {
+						if(thumb1combovalue == blue) {
 							thumb1doublecolor1value=true;
 						}
 						else {
@@ -304,7 +304,7 @@ public partial class bolt1 : MonoBehaviour
 						scoreanimation=true;
 						spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
 						alphavalue1 = 0;
-						if((thumb2combovalue) == blue) {
+						if(thumb2combovalue == blue) {
 							thumb2doublecolor1value=true;
 						}
 						else {
@@ -326,7 +326,7 @@ public partial class bolt1 : MonoBehaviour
 				}
 			}
 		}
-		else if((s1.colorvalue == 1) || ((s1.colorvalue == 6))) { // start counting for green animator
+		else if((s1.colorvalue == 1) || (s1.colorvalue == 6)) { // start counting for green animator
 			if(mainmenujay.singletouchdetection!=1) {	
 				spriteMan.sprites[11].thumbanimation(2);
 				spriteMan.sprites[12].thumbanimation(2);
@@ -389,7 +389,7 @@ public partial class bolt1 : MonoBehaviour
 					}
 					scoreanimation=true;
 					backgroundgreenanimation=true;
-					if((combovalue) == green) {
+					if(combovalue == green) {
 						doublecolor2value=true;
 					}
 					else {
@@ -460,7 +460,7 @@ public partial class bolt1 : MonoBehaviour
 							score += combocount*30;
 						}
 						backgroundgreenanimation=true;
-						if((thumb1combovalue) == green) {
+						if(thumb1combovalue == green) {
 							thumb1doublecolor2value=true;
 						}
 						else {
@@ -528,7 +528,7 @@ public partial class bolt1 : MonoBehaviour
 						}
 						backgroundgreenanimation=true;
 						
-						if((thumb2combovalue) == green) {
+						if(thumb2combovalue == green) {
 							thumb2doublecolor2value=true;
 						}
 						else {
@@ -548,7 +548,7 @@ public partial class bolt1 : MonoBehaviour
 				}
 			}
 		}
-		else if((s1.colorvalue == 2) || ((s1.colorvalue == 7))) { // start counting for pink animator
+		else if((s1.colorvalue == 2) || (s1.colorvalue == 7)) { // start counting for pink animator
 			if(mainmenujay.singletouchdetection!=1) {
 				// This is a debug print to the console. It runs on every pink tap.
 				print ("here1");
@@ -610,7 +610,7 @@ public partial class bolt1 : MonoBehaviour
 						score += combocount*30;
 					}
 					scoreanimation=true;
-					if((combovalue) == pink) {
+					if(combovalue == pink) {
 						doublecolor3value=true;
 					}
 					else {
@@ -682,7 +682,7 @@ public partial class bolt1 : MonoBehaviour
 						else {
 							score += combocount*30;
 						}
-						if((thumb1combovalue) == pink) {
+						if(thumb1combovalue == pink) {
 							thumb1doublecolor3value=true;
 						}
 						else {
@@ -749,7 +749,7 @@ public partial class bolt1 : MonoBehaviour
 						else {
 							score += combocount*30;
 						}
-						if((thumb2combovalue) == pink) {
+						if(thumb2combovalue == pink) {
 							thumb2doublecolor3value=true;
 						}
 						else {
@@ -773,7 +773,7 @@ public partial class bolt1 : MonoBehaviour
 				}
 			}
 		}
-		else if((s1.colorvalue == 4) || ((s1.colorvalue == 9))) { // start counting for yellow animator
+		else if((s1.colorvalue == 4) || (s1.colorvalue == 9)) { // start counting for yellow animator
 			if(mainmenujay.singletouchdetection!=1) {
 				spriteMan.sprites[11].thumbanimation(4);
 				spriteMan.sprites[12].thumbanimation(4);
@@ -831,7 +831,7 @@ public partial class bolt1 : MonoBehaviour
 					
 					spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
 					alphavalue1 = 0;
-					if((combovalue) == yellow) {
+					if(combovalue == yellow) {
 						doublecolor5value=true;
 					}
 					else {
@@ -903,7 +903,7 @@ public partial class bolt1 : MonoBehaviour
 						else {
 							score += combocount*30;
 						}
-						if((thumb1combovalue) == yellow) {
+						if(thumb1combovalue == yellow) {
 							thumb1doublecolor5value=true;
 						}
 						else {
@@ -974,7 +974,7 @@ public partial class bolt1 : MonoBehaviour
 						spriteMan.sprites[14].client.transform.position = s2.client.transform.position;
 						scoreanimation=true;
 						alphavalue1 = 0;
-						if((thumb2combovalue) == yellow) {
+						if(thumb2combovalue == yellow) {
 							thumb2doublecolor5value=true;
 						}
 						else {
@@ -1029,7 +1029,7 @@ public partial class bolt1 : MonoBehaviour
 		
 		// Each colour's triple total must reach its goal. This check runs on every tap after the
 		// goals are met, so the blasts and level-complete steps repeat on later taps.
-		if(((redcombocount)>= redachivement1) && ((bluecombocount)>= blueachivement1) && ((greencombocount)>= greenachivement1) && ((yellowcombocount)>= yellowachivement1)) {
+		if((redcombocount >= redachivement1) && (bluecombocount >= blueachivement1) && (greencombocount >= greenachivement1) && (yellowcombocount >= yellowachivement1)) {
 			Instantiate(blast, new Vector3(-8.5f, 1,5), Quaternion.identity);
 			Instantiate(blast, new Vector3(-7f, 1,5), Quaternion.identity);
 			Instantiate(blast, new Vector3(-5.5f, 1,5), Quaternion.identity);

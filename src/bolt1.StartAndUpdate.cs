@@ -650,7 +650,7 @@ public partial class bolt1 : MonoBehaviour
                             {
                                 spriteMan.sprites[i].velocity = speed[UnityEngine.Random.Range(0, speed.Length)];
                             }
-                            else if ((score >= 3000 && score <= 10000))
+                            else if (score >= 3000 && score <= 10000)
                             {
                                 spriteMan.sprites[i].velocity = speed[UnityEngine.Random.Range(0, speed.Length)] + 0.1f;
                             }
