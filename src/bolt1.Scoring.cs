@@ -109,7 +109,7 @@ public partial class bolt1 : MonoBehaviour
 						spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
 						// The width can fall below zero. The check after the branches ends the
 						// game for any width of 0 or less.
-						meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+						meterbarrect.width -= meterbarwidthdecrement;
 						combocount=0;
 						meterbarevent=true;
 					}
@@ -121,7 +121,7 @@ public partial class bolt1 : MonoBehaviour
 						
 						spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 						spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-						meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+						meterbarrect.width -= meterbarwidthdecrement;
 						combocount=0;
 						meterbarevent=true;
 					}
@@ -196,7 +196,7 @@ public partial class bolt1 : MonoBehaviour
 							
 							spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 							spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							combocount=0;
 							meterbarevent=true;
 						}
@@ -210,7 +210,7 @@ public partial class bolt1 : MonoBehaviour
 							
 							spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 							spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							combocount=0;
 							meterbarevent=true;
 						}
@@ -267,7 +267,7 @@ public partial class bolt1 : MonoBehaviour
 							
 							spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 							spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							combocount=0;
 							meterbarevent=true;
 						}
@@ -280,7 +280,7 @@ public partial class bolt1 : MonoBehaviour
 							
 							spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 							spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							combocount=0;
 							meterbarevent=true;
 						}
@@ -348,7 +348,7 @@ public partial class bolt1 : MonoBehaviour
 						
 						spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 						spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-						meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+						meterbarrect.width -= meterbarwidthdecrement;
 						combocount=0;
 						meterbarevent=true;
 					}
@@ -362,7 +362,7 @@ public partial class bolt1 : MonoBehaviour
 						
 						spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 						spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-						meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+						meterbarrect.width -= meterbarwidthdecrement;
 						combocount=0;
 						meterbarevent=true;
 					}
@@ -422,7 +422,7 @@ public partial class bolt1 : MonoBehaviour
 							
 							spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 							spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							combocount=0;
 							meterbarevent=true;
 						}
@@ -436,7 +436,7 @@ public partial class bolt1 : MonoBehaviour
 							
 							spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 							spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							combocount=0;
 							meterbarevent=true;
 						}
@@ -490,7 +490,7 @@ public partial class bolt1 : MonoBehaviour
 							
 							spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 							spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							combocount=0;
 							meterbarevent=true;
 						}
@@ -504,7 +504,7 @@ public partial class bolt1 : MonoBehaviour
 							
 							spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 							spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							combocount=0;
 							meterbarevent=true;
 						}
@@ -570,7 +570,7 @@ public partial class bolt1 : MonoBehaviour
 						
 						spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 						spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-						meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+						meterbarrect.width -= meterbarwidthdecrement;
 						combocount=0;
 						meterbarevent=true;
 					}
@@ -584,7 +584,7 @@ public partial class bolt1 : MonoBehaviour
 						
 						spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 						spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-						meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+						meterbarrect.width -= meterbarwidthdecrement;
 						combocount=0;
 						meterbarevent=true;
 					}
@@ -643,7 +643,7 @@ public partial class bolt1 : MonoBehaviour
 							
 							spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 							spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							combocount=0;
 							meterbarevent=true;
 						}
@@ -657,7 +657,7 @@ public partial class bolt1 : MonoBehaviour
 							
 							spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 							spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							combocount=0;
 							meterbarevent=true;
 						}
@@ -713,7 +713,7 @@ public partial class bolt1 : MonoBehaviour
 							
 							spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 							spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							combocount=0;
 							meterbarevent=true;
 						}
@@ -727,7 +727,7 @@ public partial class bolt1 : MonoBehaviour
 							
 							spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 							spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							combocount=0;
 							meterbarevent=true;
 						}
@@ -792,7 +792,7 @@ public partial class bolt1 : MonoBehaviour
 						
 						spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 						spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-						meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+						meterbarrect.width -= meterbarwidthdecrement;
 						combocount=0;
 						meterbarevent=true;
 					}
@@ -806,7 +806,7 @@ public partial class bolt1 : MonoBehaviour
 						
 						spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 						spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-						meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+						meterbarrect.width -= meterbarwidthdecrement;
 						combocount=0;
 						meterbarevent=true;
 					}
@@ -858,7 +858,7 @@ public partial class bolt1 : MonoBehaviour
 					}
 					if((thumb1blueanimationcounter==1) ||(thumb1greenanimationcounter==1) ||(thumb1pinkanimationcounter==1)) {
 						if(megatouch==false) {
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							combocount=0;
 							
 							spriteMan.sprites[13].hidden=false;
@@ -879,7 +879,7 @@ public partial class bolt1 : MonoBehaviour
 							
 							spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 							spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							meterbarevent=true;
 						}
 					}
@@ -926,7 +926,7 @@ public partial class bolt1 : MonoBehaviour
 					}
 					if((thumb2blueanimationcounter==1) ||(thumb2greenanimationcounter==1) ||(thumb2pinkanimationcounter==1)) {
 						if(megatouch==false) {
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							combocount=0;
 							
 							spriteMan.sprites[13].hidden=false;
@@ -947,7 +947,7 @@ public partial class bolt1 : MonoBehaviour
 							
 							spriteMan.sprites[13].client.transform.position = new Vector3(-1.5f,5f, 0);
 							spriteMan.sprites[13].starsanimation(create.combomissedposition, create.combomisseddimension);
-							meterbarrect.width = (meterbarrect.width - meterbarwidthdecrement);
+							meterbarrect.width -= meterbarwidthdecrement;
 							meterbarevent=true;
 						}
 					}
