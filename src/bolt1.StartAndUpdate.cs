@@ -351,7 +351,7 @@ public partial class bolt1 : MonoBehaviour
     {
         Ray ray, ray1;
         RaycastHit h, h1;
-        Ray rayO = default(Ray), ray2 = default(Ray);
+        Ray touch0Ray = default(Ray), touch1Ray = default(Ray);
         // Two-thumb mode is any singletouchdetection other than 0, and it needs two touches. Touch
         // 0 and touch 1 must hit thumb1 and thumb2, in either order.
         if (Input.touchCount > 1 && mainmenujay.singletouchdetection != 0)
@@ -388,19 +388,19 @@ public partial class bolt1 : MonoBehaviour
         }
         else if (Input.touchCount > 0 && mainmenujay.singletouchdetection != 1)
         {
-            RaycastHit h12;
+            RaycastHit hit;
 
             if (Input.touchCount > 1)
             {
-                ray2 = Camera.main.ScreenPointToRay(Input.GetTouch(1).position);
-                rayO = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
-                if (Physics.Raycast(rayO, out h12, 100) && h12.collider.tag == "thumb1")
+                touch1Ray = Camera.main.ScreenPointToRay(Input.GetTouch(1).position);
+                touch0Ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+                if (Physics.Raycast(touch0Ray, out hit, 100) && hit.collider.tag == "thumb1")
                 {
                     startanimation = true;
                     placeyourthumbx = -Screen.width;
                     whichtouch = 0;
                 }
-                if (Physics.Raycast(ray2, out h12, 100) && h12.collider.tag == "thumb1")
+                if (Physics.Raycast(touch1Ray, out hit, 100) && hit.collider.tag == "thumb1")
                 {
                     startanimation = true;
                     placeyourthumbx = -Screen.width;
@@ -422,10 +422,10 @@ public partial class bolt1 : MonoBehaviour
             }
             else if (Input.touchCount <= 1)
             {
-                rayO = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
-                if (Physics.Raycast(rayO, out h12, 100))
+                touch0Ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
+                if (Physics.Raycast(touch0Ray, out hit, 100))
                 {
-                    if (h12.collider.tag == "thumb1")
+                    if (hit.collider.tag == "thumb1")
                     {
                         startanimation = true;
                         placeyourthumbx = -Screen.width;
@@ -444,17 +444,17 @@ public partial class bolt1 : MonoBehaviour
                     }
                 }
             }
-            // The thumb sprite follows the finger that hit thumb1. ray2 is only set when two
-            // fingers are down, so a single finger is always followed through rayO.
+            // The thumb sprite follows the finger that hit thumb1. touch1Ray is only set when two
+            // fingers are down, so a single finger is always followed through touch0Ray.
             if (startanimation)
             {
                 if (whichtouch == 0 || Input.touchCount == 1)
                 {
-                    spriteMan.sprites[11].client.transform.position = new Vector3(rayO.origin.x, rayO.origin.y, 0f);
+                    spriteMan.sprites[11].client.transform.position = new Vector3(touch0Ray.origin.x, touch0Ray.origin.y, 0f);
                 }
                 else
                 {
-                    spriteMan.sprites[11].client.transform.position = new Vector3(ray2.origin.x, ray2.origin.y, 0f);
+                    spriteMan.sprites[11].client.transform.position = new Vector3(touch1Ray.origin.x, touch1Ray.origin.y, 0f);
                 }
             }
         }
