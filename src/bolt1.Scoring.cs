@@ -11,7 +11,7 @@ public partial class bolt1 : MonoBehaviour
 	void findanimationstatus(Sprite s1, Sprite s2) {
 		// The width is taken before any branch shrinks the meter. A later check compares it with
 		// the new width, so a missed chain on this tap can pick its own sound.
-		meterfailrect=meterbarrect.width;
+		previousmeterwidth=meterbarrect.width;
 		if(s1.colorvalue == 12) {
 			runupdate=false;
 			freezscreencome=1;
@@ -1017,7 +1017,7 @@ public partial class bolt1 : MonoBehaviour
 			backgroundpinkanimation=false;
 			backgroundyellowanimation=false;
 		}
-		else if(meterfailrect>meterbarrect.width) {
+		else if(previousmeterwidth>meterbarrect.width) {
 			mainmenujay.musicseen1=9;
 			SoundController.SoundChange=false;
 			

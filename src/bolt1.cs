@@ -382,7 +382,7 @@ public partial class bolt1 : MonoBehaviour
     int lindex = 0;
 
     createSpritescript create = null;
-    float meterfailrect = 0;
+    float previousmeterwidth = 0;
 
     public GameObject blast;
 
