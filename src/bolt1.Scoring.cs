@@ -16,8 +16,8 @@ public partial class bolt1 : MonoBehaviour
 			runupdate=false;
 			freezscreencome=1;
 			// Rows run from index 6 to 6+rows-1. If rows is 0 nothing is held.
-			for(byte aa=6; aa < 6+rows; aa++) {
-				spriteMan.sprites[aa].hold=true;
+			for(byte i=6; i < 6+rows; i++) {
+				spriteMan.sprites[i].hold=true;
 			}
 		}
 		else if(s1.colorvalue == 11) {
