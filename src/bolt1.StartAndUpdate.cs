@@ -640,7 +640,7 @@ public partial class bolt1 : MonoBehaviour
                             spriteMan.sprites[i].colorvalue = color1;
                             spriteMan.sprites[i].megavalue = true;
                         }
-                        // Only the first branch, score at or below 3000, uses the base speed. Each
+                        // Only the first branch, score below 3000, uses the base speed. Each
                         // higher band adds 0.1, so above 20000 the boost is 0.3. After that, round
                         // is set and this block never runs again, so later respawns keep their
                         // previous velocity. Special balls (13 to 15) keep their own +0.2 speed.

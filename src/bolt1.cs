@@ -201,7 +201,8 @@ public partial class bolt1 : MonoBehaviour
     private byte megatouchvalue = 0;
 
     /// <summary>
-    /// Colour channels start at full white with alpha 0.5.
+    /// r and g are the red and green of the countdown marker tint, whose blue is b (never set, so
+    /// 0) and whose alpha is alpha. v and a are not read anywhere.
     /// </summary>
     float r = 1.0f, g = 1.0f, v = 1.0f, a = 0.5f;
     private bool boltonhold = false;
@@ -424,8 +425,9 @@ public partial class bolt1 : MonoBehaviour
         xBalls = new float[noofBalls];
         yBalls = new float[noofBalls];
 
-        // Horizontal step for the background balls and for the combo object. The combo value is 20
-        // times the ball value (10 / 0.5).
+        // Horizontal speeds of the background balls in world units per second (bgBallsAnimation
+        // scales them by deltaTime): xSpeed for their normal swing, xComboSpeed for the combo
+        // burst, 20 times as fast (10 / 0.5).
         xSpeed = 0.5f;
         xComboSpeed = 10;
 
