@@ -999,7 +999,7 @@ public partial class bolt1 : MonoBehaviour
 		}
 		
 		
-		// meterbar animations
+		// An empty meter bar ends the game.
 		
 		if(meterbarrect.width <= 0) {
 			gameoverfunction();

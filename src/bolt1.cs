@@ -263,7 +263,7 @@ public partial class bolt1 : MonoBehaviour
     byte isComboForward;
     byte comboCounter;
 
-    //For Touch Limite
+    //Countdown step: icount is the marker being shown (0 to 3); stopCounter is only reset
     byte icount;
     byte stopCounter;
 
