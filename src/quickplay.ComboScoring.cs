@@ -10,7 +10,7 @@ private void findanimationstatus(Sprite s1,Sprite s2)
 {
 					// Snapshot of the meter width before this tap; the sound step near the end
 					// compares against it to tell whether this tap drained the meter.
-					meterbarwidthbefore = meterbarrect.width;
+					previousmeterwidth = meterbarrect.width;
 					// Freeze tile: stops the update loop and holds the sprites from index 6 up to
 					// 6+rows-1, so rows must not push that range past the end of
 					// spriteMan.sprites.
@@ -1183,7 +1183,7 @@ backgroundgreenanimation = false;
 backgroundpinkanimation = false;
 backgroundyellowanimation = false;
 }
-else if(meterbarwidthbefore>meterbarrect.width)
+else if(previousmeterwidth>meterbarrect.width)
 {
 mainmenujay.musicseen1 = 9;
 SoundController.SoundChange = false;	

@@ -259,7 +259,7 @@ public partial class quickplay : MonoBehaviour {
 	gameover1 levelfail;
 	int lindex;
 	createSpritescript create;
-	float meterbarwidthbefore;
+	float previousmeterwidth;
 	public static int highscore=0;
 	float placeyourthumbx;
 	
